@@ -1,0 +1,8 @@
+/// <summary>
+/// MainRoom is 0, so an unset value means MainRoom.
+/// </summary>
+public enum SceneName
+{
+	MainRoom,
+	Yard
+}

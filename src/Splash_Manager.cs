@@ -1,0 +1,96 @@
+using UnityEngine;
+
+public class Splash_Manager : MonoBehaviour
+{
+	[Header("GalnorixSplash")]
+	public GameObject GalnorixSObj;
+
+	private TweenColor bgColorTW;
+
+	private TweenColor glowColorTW;
+
+	private TweenAlpha galnorixAlphaTw;
+
+	[Header("Warning")]
+	public GameObject WarnObj;
+
+	private TweenAlpha warnAlphaTw;
+
+	public TweenAlpha Line_tw;
+
+	public TweenAlpha FX_tw;
+
+	private void EnableImmersiveMode_android()
+	{
+		SA_Singleton<ImmersiveMode>.instance.EnableImmersiveMode();
+	}
+
+	private void Awake()
+	{
+		EnableImmersiveMode_android();
+	}
+
+	private void GoToStart()
+	{
+		Application.LoadLevel("StartingMenu");
+	}
+
+	private void Start()
+	{
+		galnorixAlphaTw = GalnorixSObj.GetComponent<TweenAlpha>();
+		Transform[] componentsInChildren = GalnorixSObj.GetComponentsInChildren<Transform>();
+		foreach (Transform transform in componentsInChildren)
+		{
+			// Children are found by exact name; if none matches, the colour fields stay null and
+			// doGalnorixColor throws.
+			if (transform.gameObject.name == "bg_blue")
+			{
+				bgColorTW = transform.GetComponent<TweenColor>();
+			}
+			else if (transform.gameObject.name == "logo_glow")
+			{
+				glowColorTW = transform.GetComponent<TweenColor>();
+			}
+		}
+		// Invoke calls methods by name, so renaming any do* method silently stops its step. Order
+		// by time: colours at 1s, logo alpha at 3s, warning at 6.2s.
+		Invoke("doGalnorixSplash", 3f);
+		Invoke("doGalnorixColor", 1f);
+		warnAlphaTw = WarnObj.GetComponent<TweenAlpha>();
+		// Only the warning fade's onFinished loads the menu; Set replaces any delegates already on
+		// that list.
+		EventDelegate e = new EventDelegate(this, "GoToStart");
+		EventDelegate.Set(warnAlphaTw.onFinished, e);
+		Invoke("doWarnTw", 6.2f);
+		playIdent(0.2f);
+	}
+
+	private void playIdent(float _d)
+	{
+		AudioSource component = base.gameObject.GetComponent<AudioSource>();
+		// A missing AudioSource only skips the sound.
+		if (component != null)
+		{
+			component.loop = false;
+			component.PlayDelayed(_d);
+		}
+	}
+
+	private void doWarnTw()
+	{
+		warnAlphaTw.enabled = true;
+		Line_tw.enabled = true;
+		FX_tw.enabled = true;
+	}
+
+	private void doGalnorixColor()
+	{
+		glowColorTW.enabled = true;
+		bgColorTW.enabled = true;
+	}
+
+	private void doGalnorixSplash()
+	{
+		galnorixAlphaTw.enabled = true;
+	}
+}
