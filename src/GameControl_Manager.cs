@@ -1839,7 +1839,7 @@ public class GameControl_Manager : MonoBehaviour
     {
         Debug.Log(num + " char not detected");
 
-        if (GameDifficulty == DiffGame.Easy)
+        if (GameDifficulty == DiffGame.Normal)
         {
             if (Current_Night < 3)
             {
@@ -2122,7 +2122,7 @@ public class GameControl_Manager : MonoBehaviour
                             startHiding = 0;
                             deltaHiding = 0;
                         }
-                    } else if(GameDifficulty == DiffGame.Easy){
+                    } else if(GameDifficulty == DiffGame.Normal){
                         if(!easyModeHide){
                             easyModeHide = true;
                             float _time = UnityEngine.Random.RandomRange(1.2f,2.12f);
@@ -2200,7 +2200,7 @@ public class GameControl_Manager : MonoBehaviour
                             deltaHiding = 0;
                         }
                     }
-                    else if(GameDifficulty == DiffGame.Easy)
+                    else if(GameDifficulty == DiffGame.Normal)
                     {
                         if (!easyModeHide)
                         {
@@ -2279,7 +2279,7 @@ public class GameControl_Manager : MonoBehaviour
 							startHiding = 0;
 							deltaHiding = 0;
 						}
-					} else if(GameDifficulty == DiffGame.Easy){
+					} else if(GameDifficulty == DiffGame.Normal){
 						if(!easyModeHide){
 							easyModeHide = true;
 							float _time = UnityEngine.Random.RandomRange(1.2f,2.12f);
@@ -2347,7 +2347,7 @@ public class GameControl_Manager : MonoBehaviour
 							deltaHiding = 0;
 						}
 					}
-					else if(GameDifficulty == DiffGame.Easy)
+					else if(GameDifficulty == DiffGame.Normal)
 					{
 						if (!easyModeHide)
 						{
@@ -2508,7 +2508,7 @@ public class GameControl_Manager : MonoBehaviour
 
                         totalNumberOfHideCheating++;
 
-                        if(GameDifficulty == DiffGame.Easy)
+                        if(GameDifficulty == DiffGame.Normal)
                         {
                             if (totalNumberOfHideCheating == 4)
                             {

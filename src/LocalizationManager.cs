@@ -4,7 +4,7 @@ using System.Collections.Generic;
 /// <summary>
 /// Picks the saved language, fills LangArr with that language's strings, and writes them onto the
 /// labels of the current scene. The scene is found by name: "startingMenu", "mainScene" or
-/// "cam_capSc". On the start menu it also runs the flag picker.
+/// "cam_capSC". On the start menu it also runs the flag picker.
 /// </summary>
 public class LocalizationManager : MonoBehaviour {
 	
@@ -75,7 +75,7 @@ public class LocalizationManager : MonoBehaviour {
 				ChangeFontsStartMenu();
 			}else if (sceneName == "mainScene"){
 			 	ChangeFontsMainGame();
-			}else if (sceneName == "cam_capSc")
+			}else if (sceneName == "cam_capSC")
 			{
 				ChangeFontsPhotoBooth();
 			}

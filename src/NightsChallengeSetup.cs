@@ -1,5 +1,4 @@
 using UnityEngine;
-using DarkTonic.MasterAudio;
 
 /// <summary>
 /// Holds the per-night tuning for the Normal and Hard difficulties. Every field set below is

@@ -1,6 +1,4 @@
 using UnityEngine;
-using Jaltavex;
-using Jaltavex.Audio;
 using System;
 
 /// <summary>
@@ -46,7 +44,7 @@ public class NightsChallengeSetupEasy : NightChallengeDefault
 		
 		// Only Easy and Hard are handled. Any other DiffGame value falls through both branches and
 		// assigns nothing, so every field keeps whatever it held before the call.
-		if(_diff == DiffGame.Easy)
+		if(_diff == DiffGame.Normal)
 		{
 			
 			// Easy Night 1 Values 

@@ -110,7 +110,7 @@ public class SplashGalnorixManager : MonoBehaviour {
 
 	IEnumerator AsynchronousLoad (){
 		yield return new WaitForSeconds (SecToLoad);
-		asyncOp = SceneManager.LoadSceneAsync ("startingMenu");
+		asyncOp = UnityEngine.SceneManagement.SceneManager.LoadSceneAsync ("startingMenu");
 		// Activation is held back; progress stops at 0.9 until allowed, so 0.9 is treated as
 		// loaded and the scene switches only after the fade to white.
 		asyncOp.allowSceneActivation = false;

@@ -32,7 +32,7 @@ public class Splash_Manager : MonoBehaviour
 
 	private void GoToStart()
 	{
-		Application.LoadLevel("StartingMenu");
+		Application.LoadLevel("startingMenu");
 	}
 
 	private void Start()

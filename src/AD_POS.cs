@@ -1,0 +1,7 @@
+/// <summary>
+/// Where Admob_Zalvomex places a banner.
+/// </summary>
+public enum AD_POS : byte {
+    BOT_C,
+    TOP_SMART_C
+}
