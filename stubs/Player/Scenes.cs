@@ -17,6 +17,8 @@ public static partial class Scenes
 		Engine.Scenes[SplashGalnorix] = BuildSplashGalnorix;
 		Engine.Scenes["transition"] = BuildTransition;
 		Engine.Scenes["startingMenu"] = BuildMenu;
+		Engine.Scenes["mainScene"] = BuildMain;
+		Engine.Scenes["cam_capSC"] = BuildPhoto;
 	}
 
 	static void BuildSplash()
@@ -61,9 +63,5 @@ public static partial class Scenes
 	static void BuildTransition()
 	{
 		Build.Add<TransitionLoader>(Build.Obj("Transition"));
-	}
-
-	static void BuildMenu()
-	{
 	}
 }
