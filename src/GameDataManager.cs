@@ -374,18 +374,13 @@ public void SetNight7_Unlocked( bool value) {
 	#region night Fin and is New Game 2.0
 	
 	public void Set_NightLost(int num) {
-		// num is 1-based; with the 7-element array, valid nights are 1 to 7, and any other value
-		// throws IndexOutOfRangeException.
-		int index = num-1;
+		// num is 1-based and may be an arcade night past 7.
 		int savedTimes = 0;
 		if (PlayerPrefs.HasKey("NightFailed" + num.ToString() )) {
 			savedTimes = PlayerPrefs.GetInt("NightFailed" + num.ToString());
 		}
-		// Reloaded from PlayerPrefs before incrementing, so the array only mirrors the saved count
-		// and never holds a stale total.
-		NightIsFailed[index] = savedTimes;		
-		NightIsFailed[index]++;
-		PlayerPrefs.SetInt("NightFailed" + num.ToString() , NightIsFailed[index]);
+		// Reloaded from PlayerPrefs before incrementing, so it never adds to a stale total.
+		PlayerPrefs.SetInt("NightFailed" + num.ToString() , savedTimes + 1);
 	}
 	
 	public int Get_NightLost(int num) {

@@ -441,6 +441,7 @@ public class Game_AudioManager : MonoBehaviour
         else
         {
             fanA.Stop();
+            ScaryEvents.OnFanIsStoped_Func();
         }
     }
 
@@ -1480,8 +1481,7 @@ public class Game_AudioManager : MonoBehaviour
 
         float firstMinRand = 10.0f;
         int nAmountArr = 2;
-        // Nights outside 1–7 keep the defaults: 2 slots, first draw from 10 s, and the previous
-        // radio chance and hour table.
+        // Arcade nights past 7 take night 7's values.
         switch (GameControl_Manager.CUR_NIGHT_CHALL.NightNumber)
         {
             case 1:
@@ -1524,6 +1524,7 @@ public class Game_AudioManager : MonoBehaviour
                 firstMinRand = (2.22f * GameControl_Manager.CUR_NIGHT_CHALL.HourToSec);
                 break;
             case 7:
+            default:
                 chance_AudioCharArr = new List<int>() { 47, 57, 67, 79, 89, 99, 99 };
                 initChanceRadio(79);
                 nAmountArr = 4;

@@ -146,8 +146,7 @@ public class LosingEventsManager : MonoBehaviour {
 		if( _loseType == LOSING_TYPE.ENERGY_OUT){
 			Analytics_ScaryM.SendEvent(curNight, "Thermo Fails",	GameControl_Manager.numOfThermoFail.ToString(), 1, "screen", "game");
 		}	
-		// Saves the loss under the current night; the night must be between 1 and 7 or
-		// Set_NightLost throws.
+		// Saves the loss under the current night.
 		_savedData.Set_NightLost(Analytics_ScaryM.NightNum);
 		#endregion 
 		ScaryEvents.ON_KILL_PLAYER_Func();
