@@ -84,7 +84,6 @@ namespace Holoville.HOTween
 		internal float m_Elapsed;
 		internal int m_Loop;
 		internal bool m_Started;
-		internal bool m_Playing = true;
 		internal bool m_Killed;
 		List<Channel> m_Channels = new List<Channel>();
 
@@ -339,31 +338,11 @@ namespace Holoville.HOTween
 			return list.Count;
 		}
 
-		public static int Pause(string id)
-		{
-			List<Tweener> list = WithId(id);
-			foreach (Tweener t in list)
-			{
-				t.m_Playing = false;
-			}
-			return list.Count;
-		}
-
-		public static int Play(string id)
-		{
-			List<Tweener> list = WithId(id);
-			foreach (Tweener t in list)
-			{
-				t.m_Playing = true;
-			}
-			return list.Count;
-		}
-
 		internal static void Tick(float dt)
 		{
 			foreach (Tweener t in s_Tweens.ToArray())
 			{
-				if (!t.m_Killed && t.m_Playing)
+				if (!t.m_Killed)
 				{
 					t.Advance(dt);
 				}
