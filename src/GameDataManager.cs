@@ -318,12 +318,11 @@ public void SetNight7_Unlocked( bool value) {
 	public void SetIsNewGame(bool _value) {
 		if (_value) {
 			SetGameIsFinished(false);
-			// The reset keys begin with a space, " nightsFail", so they never match the
-			// "nightsFail" keys that GetFailTimes and AddFailTimes use.
+			// Resets the "nightsFail" keys of nights 1..7 that GetFailTimes and AddFailTimes use.
 			nightsFailAmountArr = new int[7];
 			for (int i = 0; i < nightsFailAmountArr.Length; i++) {
 				nightsFailAmountArr[i] = 0;
-				PlayerPrefs.SetInt(" nightsFail" + i.ToString(), nightsFailAmountArr[i]);
+				PlayerPrefs.SetInt("nightsFail" + (i + 1).ToString(), nightsFailAmountArr[i]);
 			}
 			// Goes through SetCurrentNight, which accepts 1 because it is above zero.
 			SetCurrentNight(1);
