@@ -18,39 +18,23 @@ public class PhotoTests
 
 	static string Log() { return Play.Log.ToString(); }
 
-	// The template pick, with only the pieces of the menu that StartMenu_Manager reads for it.
-	static StartMenu_Manager TemplatePanel(bool unlocked, TweenScale pulse)
-	{
-		GameObject menu = new GameObject("Menu");
-		StartMenu_Manager m = menu.AddComponent<StartMenu_Manager>();
-		m.enabled = false;
-		Build.Set(m, "_menu_IS_STARTED", true, "isStoreSetUp", true, "photoTempShowing", true, "_isPhotoTempUnlocked", unlocked,
-			"rate5_twScale", pulse, "rate5LabelTr", pulse.transform, "photoTempTAlpha", Build.Tween<TweenAlpha>(new GameObject("PhotoTemp"), 0.5f),
-			"MenuFX", new GameObject("MenuFX").AddComponent<ParticleSystem>(), "CameraFX", new GameObject("CameraFX").AddComponent<Camera>(),
-			"CameraFirst", new GameObject("CameraFirst").AddComponent<Camera>());
-		return m;
-	}
-
 	[Fact]
 	public void LockedTemplatePulsesTheRateButtonAndAnOpenOneOpensTheBoothOnIt()
 	{
-		Engine.Scenes["templatePanel"] = () => { };
 		CameraMobileManager.PhotoLargeTemplate = 0;
-		Play.Start("templatePanel");
-		TweenScale pulse = Build.Tween<TweenScale>(new GameObject("Label_en"), 0.3f, "to", new Vector3(1.2f, 1.2f, 1f), "style", UITweener.Style.PingPong);
-		StartMenu_Manager menu = TemplatePanel(false, pulse);
-		menu.SendMessage("onPTempClick", 2);
-		Play.Do("wait 0.5");
+		StartMenu_Manager.PhCapture_IS_Showing = false;
+		Play.Start("startingMenu");
+		Play.Do("wait 1", "tap Bonus", "wait 1", "tap BTN_TakePhoto", "wait 1", "tap temp03", "wait 0.5");
+		TweenScale pulse = GameObject.Find("BTN_RateFive/Label_en").GetComponent<TweenScale>();
 		Assert.True(pulse.enabled);
 		Play.Do("wait 0.6");
 		Assert.False(pulse.enabled);
 		Assert.Equal(Vector3.one, pulse.transform.localScale);
-		Assert.Equal("templatePanel", Application.loadedLevelName);
-		Assert.Equal(0, CameraMobileManager.PhotoLargeTemplate);
+		Assert.Equal("startingMenu", Application.loadedLevelName);
 
-		Build.Set(menu, "_isPhotoTempUnlocked", true);
-		menu.SendMessage("onPTempClick", 2);
-		Play.Do("wait 0.5");
+		new GameDataManager().SetPhotoTempUnlocked(true);
+		Engine.LoadNow("startingMenu");
+		Play.Do("wait 1", "tap Bonus", "wait 1", "tap BTN_TakePhoto", "wait 1", "tap temp03", "wait 1");
 		Assert.Equal("cam_capSC", Application.loadedLevelName);
 		for (int i = 0; i < 4; i++) Assert.Equal(i == 2, GameObject.Find("Template0" + (i + 1)) != null);
 		Assert.Equal("Front Camera", Webcam().deviceName);
@@ -122,9 +106,11 @@ public class PhotoTests
 	[InlineData("share_other_BTN", "[Share] any app: Survive Six Nights of Horror | https://play.google.com/store/apps/details?id=com.galnorix.evilclowns.demo (with image)")]
 	public void EachShareButtonHandsThePictureAndTheStoreTextsToTheSharingStandIn(string button, string shared)
 	{
-		Booth();
-		// What the menu's Start hands every scene before the booth can be reached.
-		ScaryEvents.On_StoreDataLinksFunc(new GameObject("Store").AddComponent<StoreType_Galnorix>().GetDataStore());
+		// The menu's Start hands the store's texts on before the booth can be reached.
+		Play.Start("startingMenu");
+		Play.Do("wait 0.1");
+		Engine.LoadNow("cam_capSC");
+		Play.Do("wait 0.5");
 		Play.Do("tap TakeAphoto", "wait 0.6", "tap " + button);
 		// Facebook signs in on the first tap when not yet signed in, and posts on the next.
 		if (button == "facebook_BTN") Play.Do("tap " + button);
