@@ -654,6 +654,9 @@ public class GameControl_Manager : MonoBehaviour
 
         ScaryEvents.On_ShowGameOverBlack                += ScaryEvents_On_ShowGameOverBlack;
         ScaryEvents.On_MorningSunRiseFinished           += ScaryEvents_On_MorningSunRiseFinished;
+        // The morning view shows at sunrise; its fade ends the morning.
+        ScaryEvents.On_MorningSunRise                   += MorningObj.SetActive;
+        EventDelegate.Set(MorningObj.GetComponent<UITweener>().onFinished, new EventDelegate(ScaryEvents.On_MorningSunRiseFinishedFunc));
 
         ScaryEvents.OnAllCharDisapear_beforeScare       += ScaryEvents_OnAllCharDisapear_beforeScare;
     }
@@ -709,6 +712,7 @@ public class GameControl_Manager : MonoBehaviour
         ScaryEvents.On_ResetAllGameValues               -= ResetAll_GameValues;
 
         ScaryEvents.On_MorningSunRiseFinished           -= ScaryEvents_On_MorningSunRiseFinished;
+        ScaryEvents.On_MorningSunRise                   -= MorningObj.SetActive;
     }
     #endregion
 
@@ -2484,10 +2488,10 @@ public class GameControl_Manager : MonoBehaviour
             #region hideUnder Check Cheating
             if (!(PlayerISGoingTo_Die) && NightGamePlayIsStarted)
             {
-                // Hiding counts as over-long only while neither Girl nor Skinny is in room01,
-                // room02 or room03.
-                if (SceneManager.GirlClown_sc != "room03" && SceneManager.GirlClown_sc != "room01" && SceneManager.GirlClown_sc != "room02" &&
-                        SceneManager.SkinnyClown_sc != "room03" && SceneManager.SkinnyClown_sc != "room01" && SceneManager.SkinnyClown_sc != "room02" &&
+                // Hiding counts as over-long only while neither Girl nor Skinny is in room_01,
+                // room_02 or room_03.
+                if (SceneManager.GirlClown_sc != "room_03" && SceneManager.GirlClown_sc != "room_01" && SceneManager.GirlClown_sc != "room_02" &&
+                        SceneManager.SkinnyClown_sc != "room_03" && SceneManager.SkinnyClown_sc != "room_01" && SceneManager.SkinnyClown_sc != "room_02" &&
                         IsHiding_UnderDesk)
                 {
                     if (startOfTimeHidingCheat == 0)

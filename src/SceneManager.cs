@@ -119,12 +119,11 @@ public class SceneManager : MonoBehaviour
 
 
 	/// <summary>
-	/// Hides a scare character in this room, blacks the view and sets full noise; the girl branch
-	/// runs only while no scare character is chosen, and the monster branch depends on the room
-	/// name, not on hasMonClown.
+	/// Hides the scare character if it is in this room, blacks the view and sets full noise; the
+	/// monster branch depends on the room name, not on hasMonClown.
 	/// </summary>
 	void doCharDisapearingBeforeScare_check(){
-		if (hasGirlClown && girl_clown != null && CharThatToScare == CharType.EMPTY){
+		if (hasGirlClown && girl_clown != null && CharThatToScare == CharType.GIRL_CLOWN){
 			girl_clown.SetActive(false);
 			SceneScareArti = sceneName;
 			showSceneCharacter_SceneStart(false);
@@ -160,11 +159,7 @@ public class SceneManager : MonoBehaviour
 		}
 	}
 
-	/// <summary>
-	/// Lower-case name, so Unity never calls this as OnDisable; the handlers stay subscribed after
-	/// the object is disabled.
-	/// </summary>
-	void onDisable()
+	void OnDisable()
 	{
 		ScaryEvents.OnCharacterMoved -= ScaryEvents_OnCharacterMoved;
 		ScaryEvents.OnGetRoomStatus -= ScaryEvents_OnGetRoomStatus;

@@ -151,7 +151,7 @@ public class SceneManagerSca : MonoBehaviour {
 	}
 
 
-	void onDisable() {
+	void OnDisable() {
 		ScaryEvents.OnCharacterMoved -=ScaryEvents_OnCharacterMoved;
 		ScaryEvents.OnGetRoomStatus -=ScaryEvents_OnGetRoomStatus;
 		ScaryEvents.OnSceneManagerArti_Start -=ScaryEvents_OnSceneManagerArti_Start;
