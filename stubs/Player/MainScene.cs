@@ -179,6 +179,7 @@ public static partial class Scenes
 			"Monster_RedLighting", new UISprite[] { Build.Sprite("MonsterRedLight_1", room06), Build.Sprite("MonsterRedLight_2", room06) });
 		Transform room08 = all.transform.Find("room_08");
 		UISprite painting = Build.Sprite("PaintingLight", room08);
+		painting.enabled = false;
 		TweenAlpha paintingTw = Build.Tween<TweenAlpha>(painting.gameObject, 1.5f, "from", 1f, "to", 0.3f, "style", UITweener.Style.PingPong);
 		GameObject smoke = Build.Obj("Smoke", room08);
 		Build.Add<ParticleSystem>(smoke);
