@@ -88,12 +88,15 @@ public class NightTests
 		Play.Do("tap SkipMessage_BTN", "wait 0.6");
 		Assert.DoesNotContain("InGamePhoneMessages", Play.Look());
 		Assert.True(GameControl_Manager.NightGamePlayIsStarted);
-		Play.Do("wait 90");
+		Play.Do("wait 70");
+		Assert.Contains("ClockLabel: 12 AM", Play.Look());
+		for (int s = 0; s < 20; s++) Guard(new HashSet<string>());
 		Assert.Contains("ClockLabel: 1 AM", Play.Look());
 		int awake = 0;
 		foreach (Character_AI ai in gcm.GetComponentsInChildren<Character_AI>()) if (ai.IS_STARTED) awake++;
 		Assert.Equal(1, awake);
-		Play.Do("wait 120");
+		for (int s = 0; s < 120; s++) Guard(new HashSet<string>());
+		Assert.False(GameControl_Manager.PlayerISGoingTo_Die);
 		awake = 0;
 		foreach (Character_AI ai in gcm.GetComponentsInChildren<Character_AI>()) if (ai.IS_STARTED) awake++;
 		Assert.Equal(3, awake);
