@@ -233,5 +233,249 @@ public class NightTests
 		Assert.True(rooms.Count > 3);
 		Assert.Contains("[scene] transition", Log());
 		Assert.True(heard.IsSupersetOf(new[] { "fan_loop", "LongTen01", "HeartBeatBG" }), string.Join(",", heard));
+		Assert.Contains(heard, c => c.StartsWith("girl_") || c.StartsWith("man_") || c.StartsWith("Radio_"));
+	}
+
+	/// <summary>A night with no challenge and no clown awake, three seconds an hour, to reach the morning.</summary>
+	static GameControl_Manager ShortNight(int night, bool arcade = false, float hour = 3f)
+	{
+		GameControl_Manager gcm = StartNight(night, DiffGame.Normal, arcade: arcade);
+		NightsChallengeSetup table = GameControl_Manager.CUR_NIGHT_CHALL;
+		table.Puzzle_4Tiles_Chal = table.SteamMotor_Chal = table.PillarIcon_Chal = table.ThermoControl_Chal = false;
+		table.GirlISAwake = table.FatISAwake = table.SkinnyISAwake = false;
+		gcm.GameHourToSecRatio = hour;
+		SkipCall();
+		return gcm;
+	}
+
+	[Theory]
+	[InlineData(6, 2)]
+	[InlineData(7, 3)]
+	public void GhostFacesFlashAtSixOnTheLastNights(int night, int faces)
+	{
+		ShortNight(night, false, 30f);
+		Play.Do("wait 160");
+		Assert.Contains("ClockLabel: 5 AM", Play.Look());
+		int seen = 0;
+		bool was = false;
+		for (int i = 0; i < 450; i++)
+		{
+			Play.Do("wait 0.1");
+			bool shown = GameObject.Find("FaceGhost01") != null;
+			if (shown && !was) seen++;
+			was = shown;
+		}
+		Assert.Equal(faces, seen);
+		NoErrors();
+	}
+
+	[Fact]
+	public void WonSixthNightOffersTheLastNightOnceItIsUnlocked()
+	{
+		ShortNight(6);
+		Play.Do("wait 21");
+		Assert.Contains("ClockLabel: 7 AM", Play.Look());
+		Assert.True(GameObject.Find("MorningObj").activeSelf);
+		Assert.Null(GameObject.Find("AllSceneHolder"));
+		Play.Do("wait 8");
+		Assert.Equal(1, PlayerPrefs.GetInt("Night_Won6"));
+		Assert.Equal(7, PlayerPrefs.GetInt("current_night"));
+		Assert.NotNull(Player.Find("GameOverBlack/Social/twitter"));
+		Assert.Null(Player.Find("continue_btn"));
+		ScaryEvents.On_Unlock_Night7Func();
+		Assert.Equal("True", PlayerPrefs.GetString("n7_Unlocked"));
+		Assert.Null(Player.Find("GameOverBlack/Social"));
+		Play.Do("tap continue_btn", "wait 0.2");
+		Assert.Equal("mainScene", Application.loadedLevelName);
+		Assert.Equal("Night Of Hell", GameObject.Find("NightLabel").GetComponent<UILabel>().text);
+		NoErrors();
+	}
+
+	[Theory]
+	[InlineData(7, false, "startingMenu")]
+	[InlineData(4, true, "mainScene")]
+	public void WonLastStoryNightGoesToTheMenuAndArcadeGoesOn(int night, bool arcade, string next)
+	{
+		ShortNight(night, arcade);
+		Play.Do("wait 30");
+		Assert.Equal(arcade ? night + 1 : night, PlayerPrefs.GetInt(arcade ? "arcade_night" : "current_night"));
+		Assert.Equal(1, PlayerPrefs.GetInt("Night_Won" + night));
+		if (arcade) Play.Do("tap fullGameBtn", "wait 0.2");
+		Assert.Equal(next, Application.loadedLevelName);
+		if (arcade) Assert.Equal("Arcade Night 5", GameObject.Find("NightLabel").GetComponent<UILabel>().text);
+		ArcadeManager.ARCADE_MODE_IS_ON = false;
+	}
+
+	[Fact]
+	public void GuideShowsTheNightsTipsInTheSavedLanguage()
+	{
+		StartNight(2, DiffGame.Normal, lang: LanguageScary.spa);
+		Play.Do("wait 0.5", "tap GuideShow_Btn");
+		Assert.Contains("label UI Root/Guide_TR/guide_Label: " + new Night_GuideTextManager(LanguageScary.spa).Get_NightGuide(2), Play.Look());
+		Assert.Null(Player.Find("Tablet_Btn"));
+		Play.Do("tap GuideShow_Btn");
+		Assert.Null(Player.Find("Guide_TR"));
+		Assert.NotNull(Player.Find("Tablet_Btn"));
+	}
+
+	[Theory]
+	[InlineData(DiffGame.Normal, CharType.GIRL_CLOWN, "HideDesk_Btn", 2.5f)]
+	[InlineData(DiffGame.Hard, CharType.SKINNY_CLOWN, "HideDesk_Btn", 2.5f)]
+	[InlineData(DiffGame.Hard, CharType.FAT_CLOWN, "Energy_Btn", 4f)]
+	[InlineData(DiffGame.Normal, CharType.GIRL_CLOWN, null, 0f)]
+	public void SideRoomAttackerLeavesWhenCounteredElseKills(DiffGame diff, CharType who, string counter, float wait)
+	{
+		GameControl_Manager gcm = StartNight(1, diff);
+		SkipCall();
+		Character_AI ai = Clown(gcm, who);
+		SetRoom(who, "room_02");
+		ai.SendMessage("doAttack");
+		Assert.Equal(who, GameControl_Manager.SideWayAttack_Character);
+		if (counter != null)
+		{
+			Play.Do("tap " + counter, "wait 0.5");
+			Assert.Equal(who, GameControl_Manager.SideWayAttack_Character);
+			Play.Do("wait " + wait.ToString(System.Globalization.CultureInfo.InvariantCulture));
+			Assert.Equal(CharType.EMPTY, GameControl_Manager.SideWayAttack_Character);
+			Assert.DoesNotContain(RoomOf(who), new[] { "room_01", "room_02", "room_03", "room_04", "room_05" });
+			Play.Do("wait 30");
+			Assert.False(GameControl_Manager.PlayerISGoingTo_Die);
+		}
+		else
+		{
+			Play.Do("wait 29");
+			Assert.False(GameControl_Manager.PlayerISGoingTo_Die);
+			Play.Do("wait 12");
+			Assert.True(GameControl_Manager.PlayerISGoingTo_Die);
+			Assert.Contains("hint_label: Hint: When Logi or Sally is nearby, hide under the desk.", Play.Look());
+			Assert.NotNull(GameObject.Find("LosingEvents/girl_anim(Clone)"));
+			Assert.Equal(1, PlayerPrefs.GetInt("nightsFail1"));
+		}
+		NoErrors();
+	}
+
+	static Character_AI Clown(GameControl_Manager gcm, CharType who)
+	{
+		foreach (Character_AI ai in gcm.GetComponentsInChildren<Character_AI>()) if (ai.charType == who) return ai;
+		return null;
+	}
+
+	static void SetRoom(CharType who, string room)
+	{
+		if (who == CharType.GIRL_CLOWN) SceneManager.GirlClown_sc = room;
+		else if (who == CharType.FAT_CLOWN) SceneManager.FatClown_sc = room;
+		else SceneManager.SkinnyClown_sc = room;
+		ScaryEvents.OnCharacterMoved_Func();
+	}
+
+	static string RoomOf(CharType who)
+	{
+		return who == CharType.GIRL_CLOWN ? SceneManager.GirlClown_sc : who == CharType.FAT_CLOWN ? SceneManager.FatClown_sc : SceneManager.SkinnyClown_sc;
+	}
+
+	[Theory]
+	[InlineData("room_04", 100, false, "hallway")]
+	[InlineData("room_05", 0, false, "safe")]
+	[InlineData("room_04", 100, true, "safe")]
+	public void NearbyClownAttacksFromTheHallwayByItsAggression(string from, int aggression, bool taken, string outcome)
+	{
+		GameControl_Manager gcm = StartNight(1, DiffGame.Normal);
+		GameControl_Manager.CUR_NIGHT_CHALL.GirlAggression = aggression;
+		SkipCall();
+		Character_AI girl = Clown(gcm, CharType.GIRL_CLOWN);
+		SetRoom(CharType.GIRL_CLOWN, from);
+		if (taken) SetRoom(CharType.SKINNY_CLOWN, "room_02");
+		if (taken) Clown(gcm, CharType.SKINNY_CLOWN).SendMessage("doAttack");
+		girl.SendMessage("doAttack");
+		Assert.Equal(CharType.EMPTY, GameControl_Manager.HallwayAttack_Character);
+		girl.SendMessage("doHallwayAttack");
+		if (outcome == "hallway")
+		{
+			Assert.Equal("hallway", SceneManager.GirlClown_sc);
+			Assert.Equal(CharType.GIRL_CLOWN, GameControl_Manager.HallwayAttack_Character);
+		}
+		else
+		{
+			Assert.Contains(SceneManager.GirlClown_sc, new[] { "room_07", "room_08", "room_09", "room_10", "room_11", "room_12", "room_14" });
+			Assert.NotEqual(CharType.GIRL_CLOWN, GameControl_Manager.HallwayAttack_Character);
+		}
+		NoErrors();
+	}
+
+	[Fact]
+	public void ClownsChooseTheirNextRoomByTheNightsOdds()
+	{
+		GameControl_Manager gcm = StartNight(1, DiffGame.Normal);
+		NightsChallengeSetup table = GameControl_Manager.CUR_NIGHT_CHALL;
+		table.GirlChances = new[] { 0, 100, 100, 0 };
+		table.FatChances = new[] { 100, 0, 100, 0 };
+		table.SkinnyChances = new[] { 0, 100, 0, 100 };
+		SkipCall();
+		Character_AI girl = Clown(gcm, CharType.GIRL_CLOWN), fat = Clown(gcm, CharType.FAT_CLOWN), skinny = Clown(gcm, CharType.SKINNY_CLOWN);
+		string[] near = { "room_01", "room_02", "room_03", "room_04", "room_05" };
+		Assert.Contains(girl.GetNextRoomMove(), near);
+		Assert.Contains(SceneManager.GirlClown_sc, near);
+		fat.GetNextRoomMove();
+		for (int i = 0; i < 20; i++)
+		{
+			SetRoom(CharType.FAT_CLOWN, "room_07");
+			string next = fat.GetNextRoomMove();
+			Assert.Contains(next, near);
+			Assert.NotEqual("room_01", next);
+		}
+		SetRoom(CharType.FAT_CLOWN, "room_08");
+		Assert.Contains(fat.GetNextRoomMove(), new[] { "room_07", "room_08", "room_09", "room_10", "room_11", "room_12", "room_14" });
+		skinny.GetNextRoomMove();
+		SetRoom(CharType.SKINNY_CLOWN, "room_19");
+		Assert.Equal("room_01", skinny.GetNextRoomMove());
+		SetRoom(CharType.GIRL_CLOWN, "room_03");
+		ScaryEvents.OnGetRoomStatusFunc("room_03", CharType.SKINNY_CLOWN);
+		Assert.False(SceneManager.CAN_MOVE_TO);
+		ScaryEvents.OnGetRoomStatusFunc("room_11", CharType.SKINNY_CLOWN);
+		Assert.True(SceneManager.CAN_MOVE_TO);
+		NoErrors();
+	}
+
+	[Theory]
+	[InlineData("1", DiffGame.Normal, 1, 70f, false, false, false, false)]
+	[InlineData("2", DiffGame.Normal, 2, 82f, false, true, false, false)]
+	[InlineData("4", DiffGame.Normal, 3, 82f, true, true, false, true)]
+	[InlineData("7", DiffGame.Normal, 3, 86f, true, true, true, true)]
+	[InlineData("demo", DiffGame.Normal, 2, 70f, false, false, false, false)]
+	[InlineData("1", DiffGame.Hard, 1, 90f, false, false, false, false)]
+	[InlineData("3", DiffGame.Hard, 3, 98f, false, true, false, true)]
+	[InlineData("5", DiffGame.Hard, 3, 100f, true, true, true, true)]
+	public void NightTablesSetEachNightAndDifficulty(string night, DiffGame diff, int chars, float hour, bool steam, bool thermo, bool pillar, bool fat)
+	{
+		ArcadeManager.ARCADE_MODE_IS_ON = false;
+		Play.Start("transition");
+		NightsChallengeSetup table = new GameObject("table").AddComponent<NightsChallengeSetup>();
+		table.SetNightValue(night, diff);
+		Assert.Equal(night == "demo" ? 1 : int.Parse(night), table.NightNumber);
+		Assert.Equal(chars, table.AvailableChars);
+		Assert.Equal(hour, table.HourToSec);
+		Assert.True(table.Puzzle_4Tiles_Chal);
+		Assert.Equal(steam, table.SteamMotor_Chal);
+		Assert.Equal(thermo, table.ThermoControl_Chal);
+		Assert.Equal(pillar, table.PillarIcon_Chal);
+		Assert.Equal(fat, table.FatISAwake);
+	}
+
+	[Fact]
+	public void ClockStrikesEachHourAfterItsSecondsAndSevenWinsTheNight()
+	{
+		GameControl_Manager gcm = ShortNight(2);
+		UILabel clock = GameObject.Find("ClockLabel").GetComponent<UILabel>();
+		Play.Do("wait 2.3");
+		Assert.Equal("12 AM", clock.text);
+		Play.Do("wait 0.6");
+		Assert.Equal("1 AM", clock.text);
+		Play.Do("wait 3.1");
+		Assert.Equal("2 AM", clock.text);
+		Play.Do("wait 16");
+		Assert.Equal("7 AM", clock.text);
+		Assert.True(GameControl_Manager.NightISFinished);
+		Assert.Equal(3, PlayerPrefs.GetInt("current_night"));
+		NoErrors();
 	}
 }
