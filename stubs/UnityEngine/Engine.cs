@@ -11,7 +11,7 @@ namespace UnityEngine
 	public static class Engine
 	{
 		/// <summary>Game time of one frame.</summary>
-		public static float FrameTime = 1f / 30f;
+		public static double FrameTime = 1.0 / 30.0;
 		public static TextWriter Out = Console.Out;
 		/// <summary>Scene builders by scene name: each creates the scene's objects.</summary>
 		public static readonly Dictionary<string, Action> Scenes = new Dictionary<string, Action>();
@@ -31,7 +31,7 @@ namespace UnityEngine
 		{
 			public MonoBehaviour Owner;
 			public string Method;
-			public float Due;
+			public double Due;
 			public float Repeat;
 			public Action Action;
 		}
@@ -197,7 +197,7 @@ namespace UnityEngine
 				Debug.LogError("Trying to Invoke method: " + owner.GetType().Name + "." + method + " couldn't be called.");
 				return;
 			}
-			s_Timers.Add(new Timer { Owner = owner, Method = method, Due = Time.time + delay, Repeat = repeat });
+			s_Timers.Add(new Timer { Owner = owner, Method = method, Due = Time.Now + delay, Repeat = repeat });
 		}
 		internal static void CancelInvokes(MonoBehaviour owner, string method)
 		{
@@ -209,7 +209,7 @@ namespace UnityEngine
 		}
 		internal static void Later(float delay, Action action)
 		{
-			s_Later.Add(new Timer { Due = Time.time + delay, Action = action });
+			s_Later.Add(new Timer { Due = Time.Now + delay, Action = action });
 		}
 
 		static void RunTimers()
@@ -218,7 +218,7 @@ namespace UnityEngine
 			{
 				Timer next = null;
 				foreach (Timer t in s_Timers)
-					if (t.Due <= Time.time + 1e-5f && (next == null || t.Due < next.Due)) next = t;
+					if (t.Due <= Time.Now + 1e-6 && (next == null || t.Due < next.Due)) next = t;
 				if (next == null) return;
 				if (next.Repeat > 0) next.Due += next.Repeat; else s_Timers.Remove(next);
 				if (next.Owner) Message(next.Owner, next.Method, null, true);
@@ -228,7 +228,7 @@ namespace UnityEngine
 		static void RunLater()
 		{
 			foreach (Timer t in s_Later.ToArray())
-				if (t.Due <= Time.time + 1e-5f)
+				if (t.Due <= Time.Now + 1e-6)
 				{
 					s_Later.Remove(t);
 					t.Action();
@@ -281,13 +281,13 @@ namespace UnityEngine
 			int frame = Time.frameCount;
 			if (y is WaitForSeconds)
 			{
-				float end = Time.time + ((WaitForSeconds)y).m_Seconds;
-				c.m_Wait = () => Time.time + 1e-5f >= end;
+				double end = Time.Now + ((WaitForSeconds)y).m_Seconds;
+				c.m_Wait = () => Time.Now + 1e-6 >= end;
 			}
 			else if (y is WaitForSecondsRealtime)
 			{
-				float end = Time.realtimeSinceStartup + ((WaitForSecondsRealtime)y).m_Seconds;
-				c.m_Wait = () => Time.realtimeSinceStartup + 1e-5f >= end;
+				double end = Time.RealNow + ((WaitForSecondsRealtime)y).m_Seconds;
+				c.m_Wait = () => Time.RealNow + 1e-6 >= end;
 			}
 			else if (y is WaitForEndOfFrame) c.m_EndOfFrame = true;
 			else if (y is Coroutine) { Coroutine o = (Coroutine)y; c.m_Wait = () => o.m_Done; }
@@ -348,7 +348,7 @@ namespace UnityEngine
 		/// <summary>Runs frames for that much game time.</summary>
 		public static void Run(float seconds)
 		{
-			int frames = Mathf.Max(1, Mathf.RoundToInt(seconds / FrameTime));
+			int frames = Math.Max(1, (int)Math.Round(seconds / FrameTime));
 			for (int i = 0; i < frames && !QuitRequested; i++) Step();
 		}
 
@@ -369,7 +369,6 @@ namespace UnityEngine
 			int before = SceneObjects().Length;
 			Out.WriteLine("[scene] " + name);
 			LoadedScene = name;
-			Time.s_LevelLoad = Time.time;
 			Building = true;
 			try { build(); }
 			finally { Building = false; }

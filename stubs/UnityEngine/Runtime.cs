@@ -9,27 +9,27 @@ namespace UnityEngine
 {
 	public static class Time
 	{
-		static float s_Time, s_Real, s_Delta, s_Unscaled;
-		internal static float s_LevelLoad;
+		// Kept in double so that waits of whole seconds end on the frame they should, all night long.
+		static double s_Time, s_Real;
+		static float s_Delta, s_Unscaled;
 		static int s_Frame;
 		public static float timeScale = 1f;
-		public static float time { get { return s_Time; } }
+		public static float time { get { return (float)s_Time; } }
 		public static float deltaTime { get { return s_Delta; } }
 		public static float unscaledDeltaTime { get { return s_Unscaled; } }
-		public static float unscaledTime { get { return s_Real; } }
-		public static float realtimeSinceStartup { get { return s_Real; } }
-		public static float timeSinceLevelLoad { get { return s_Time - s_LevelLoad; } }
+		public static float realtimeSinceStartup { get { return (float)s_Real; } }
 		public static int frameCount { get { return s_Frame; } }
-		public static float fixedDeltaTime = 0.02f;
-		internal static void Advance(float dt)
+		internal static double Now { get { return s_Time; } }
+		internal static double RealNow { get { return s_Real; } }
+		internal static void Advance(double dt)
 		{
 			s_Frame++;
-			s_Unscaled = dt;
+			s_Unscaled = (float)dt;
 			s_Real += dt;
-			s_Delta = dt * timeScale;
-			s_Time += s_Delta;
+			s_Delta = (float)(dt * timeScale);
+			s_Time += dt * timeScale;
 		}
-		internal static void Reset() { s_Time = s_Real = s_Delta = s_Unscaled = s_LevelLoad = 0; s_Frame = 0; timeScale = 1f; }
+		internal static void Reset() { s_Time = s_Real = 0; s_Delta = s_Unscaled = 0; s_Frame = 0; timeScale = 1f; }
 	}
 
 	public static class Random
