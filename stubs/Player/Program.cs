@@ -66,22 +66,10 @@ public static class Player
 		return true;
 	}
 
+	/// <summary>The active object at that name or slash path.</summary>
 	public static GameObject Find(string path)
 	{
-		string[] parts = path.Trim('/').Split('/');
-		foreach (GameObject go in Engine.SceneObjects())
-		{
-			if (!go.activeInHierarchy || go.name != parts[parts.Length - 1]) continue;
-			Transform t = go.transform;
-			bool match = true;
-			for (int i = parts.Length - 2; i >= 0 && match; i--)
-			{
-				t = t.parent;
-				match = t != null && t.name == parts[i];
-			}
-			if (match) return go;
-		}
-		return null;
+		return GameObject.Find(path);
 	}
 
 	public static string PathOf(Transform t)
