@@ -305,7 +305,7 @@ public static partial class Scenes
 		return go;
 	}
 
-	/// <summary>What the night loads from Resources: jump-scare prefabs and the phone call's clips.</summary>
+	/// <summary>What the night loads from Resources: jump-scare prefabs, the phone call's clips, the Twitter share picture.</summary>
 	static void RegisterMainResources()
 	{
 		Resources.Register("Art/sk_anim", () => JumpScare("sk_anim", "sk_scare", 1.8f));
@@ -314,6 +314,9 @@ public static partial class Scenes
 		Resources.Register("Art/mon_anim", () => { GameObject go = new GameObject("mon_anim"); go.AddComponent<MonsterAnimManager>(); return go; });
 		Resources.Register("audio/prePhoneFX", () => AudioClip.Silent("prePhoneFX", 4f));
 		Resources.Register("alarm_a", () => AudioClip.Silent("alarm_a", 2f));
+		// The picture the end screen's Twitter post carries (the store's path, 1024 x 512 as the post copies it).
+		foreach (string pic in new[] { "twi_share_en_1", "twi_share_en_amz", "twi_share_en_ios", "twi_share_en_nook" })
+			Resources.Register("social/twitter/" + pic, () => new Texture2D(1024, 512));
 		foreach (string language in System.Enum.GetNames(typeof(LanguageScary)))
 			for (int n = 1; n <= 7; n++)
 			{

@@ -1,0 +1,315 @@
+using System;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Text;
+using UnityEngine;
+using Xunit;
+
+public class LosingTests
+{
+	/// <summary>Saves the prefs the menu would save, then goes on to the night through the transition scene.</summary>
+	static GameControl_Manager StartNight(int night, Store_Zalvomex store = Store_Zalvomex.GoogleFull, LanguageScary lang = LanguageScary.en, bool arcade = false)
+	{
+		ArcadeManager.ARCADE_MODE_IS_ON = arcade;
+		StoreType_Galnorix.AnylyticsStore = store;
+		Play.Start("transition", store);
+		GameDataManager data = new GameDataManager();
+		data.SetCurStoreType(store);
+		data.SetGameDifficulty(DiffGame.Normal);
+		data.SetCurrentNight(night);
+		data.Set_LanguageScaryGame(lang);
+		if (arcade) data.SaveArcadeNight(night);
+		Play.Do("wait 0.1");
+		return Gcm();
+	}
+
+	/// <summary>The menu hands the store's texts over; Continue goes on to the saved night.</summary>
+	static void FromMenu(Store_Zalvomex store, int night, bool n7Unlocked)
+	{
+		ArcadeManager.ARCADE_MODE_IS_ON = false;
+		StartMenu_Manager.PhCapture_IS_Showing = false;
+		foreach (string f in new[] { "IsAuthenticated_F", "IsAuthenticated_T" })
+			typeof(Social_ScaryManager).GetField(f, BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, false);
+		Play.Start("startingMenu", store);
+		PlayerPrefs.SetInt("current_night", night);
+		PlayerPrefs.SetString("isNewGame", "False");
+		if (n7Unlocked) PlayerPrefs.SetString("n7_Unlocked", "True");
+		Play.Do("wait 1", "tap Continue");
+		WaitFor(() => Application.loadedLevelName == "mainScene", 5f);
+		Play.Do("wait 0.1");
+	}
+
+	static GameControl_Manager Gcm() { return GameObject.Find("GameControl").GetComponent<GameControl_Manager>(); }
+
+	/// <summary>No challenge and no clown awake, three seconds an hour, the phone call skipped.</summary>
+	static void ShortNight()
+	{
+		NightsChallengeSetup table = GameControl_Manager.CUR_NIGHT_CHALL;
+		table.Puzzle_4Tiles_Chal = table.SteamMotor_Chal = table.PillarIcon_Chal = table.ThermoControl_Chal = false;
+		table.GirlISAwake = table.FatISAwake = table.SkinnyISAwake = false;
+		Gcm().GameHourToSecRatio = 3f;
+		SkipCall();
+	}
+
+	static void SkipCall() { Play.Do("wait 8", "tap SkipMessage_BTN", "wait 1"); }
+
+	static float WaitFor(Func<bool> done, float max)
+	{
+		float t = 0f;
+		while (!done() && t < max) { Play.Do("wait 0.1"); t += 0.1f; }
+		Assert.True(done(), "timed out");
+		return t;
+	}
+
+	static Character_AI Clown(CharType who)
+	{
+		foreach (Character_AI ai in Gcm().GetComponentsInChildren<Character_AI>()) if (ai.charType == who) return ai;
+		return null;
+	}
+
+	static string Log() { return Play.Log.ToString(); }
+	static void NoErrors() { Assert.DoesNotContain("ERROR:", Log()); }
+	static bool Shown(string path) { return Player.Find(path) != null; }
+	static string Hint() { return Play.Find<UILabel>("GameOverBlack/hint_label").text; }
+	static bool GameOverShown() { return Shown("GameOverBlack/BTN_Container/retry_btn"); }
+
+	/// <summary>Plays the night on to a loss of that kind: a clown left to attack from room 2 (or the hallway), the tablet
+	/// left on until the energy runs out, or a challenge left alone; the other clowns and challenges are off.</summary>
+	static void Lose(string kind)
+	{
+		NightsChallengeSetup table = GameControl_Manager.CUR_NIGHT_CHALL;
+		if (kind != "tile") table.Puzzle_4Tiles_Chal = false;
+		table.SteamMotor_Chal = kind == "steam";
+		table.PillarIcon_Chal = kind == "pillar";
+		table.ThermoControl_Chal = kind == "energy";
+		table.GirlISAwake = table.FatISAwake = table.SkinnyISAwake = false;
+		SkipCall();
+		if (kind.StartsWith("girl") || kind == "skinny" || kind == "fat")
+		{
+			CharType who = kind.StartsWith("girl") ? CharType.GIRL_CLOWN : kind == "fat" ? CharType.FAT_CLOWN : CharType.SKINNY_CLOWN;
+			string room = kind == "girl-hallway" ? "room_04" : "room_02";
+			if (who == CharType.GIRL_CLOWN) SceneManager.GirlClown_sc = room;
+			else if (who == CharType.FAT_CLOWN) SceneManager.FatClown_sc = room;
+			else SceneManager.SkinnyClown_sc = room;
+			ScaryEvents.OnCharacterMoved_Func();
+			if (kind == "girl-hallway") table.GirlAggression = 100;
+			Clown(who).SendMessage("doAttack");
+			if (kind == "girl-hallway") Clown(who).SendMessage("doHallwayAttack");
+		}
+		if (kind == "energy") Play.Do("tap Tablet_Btn");
+		WaitFor(() => SceneManager.CharThatToScare != CharType.EMPTY, 600f);
+	}
+
+	static int Night(string kind) { return kind == "steam" ? 4 : kind == "pillar" ? 7 : kind == "energy" ? 2 : 1; }
+
+	// ---- the jobs ----
+
+	[Theory]
+	[InlineData("girl", "room_02/char/girl", "LosingEvents/girl_anim(Clone)", "Hint: When Logi or Sally is nearby, hide under the desk.")]
+	[InlineData("skinny", "room_02/char/skinny", "LosingEvents/sk_anim(Clone)", "Hint: When Logi or Sally is nearby, hide under the desk.")]
+	[InlineData("fat", "room_02/char/fat", "LosingEvents/fat_anim(Clone)", "Hint: Press the red button on your desk to check the hallway in front of you.")]
+	[InlineData("energy", "room_13/char/fat", "LosingEvents/fat_anim(Clone)", "Hint: The water fountain, security monitors and the hallway’s red light consume energy, so use them wisely.")]
+	[InlineData("tile", "room_13/char/skinny", "LosingEvents/sk_anim(Clone)", "Hint: Try to fix the tiles in camera 15 as strange things may happen.")]
+	[InlineData("steam", "room_13/char/fat", "LosingEvents/fat_anim(Clone)", "Hint: Make sure room 8 is always steamy.")]
+	[InlineData("pillar", "room_06/char/monster", "MonsterPanel/mon_anim(Clone)", "Hint: Icons in room 6 must match those in room 20 within the underground tunnels.")]
+	public void ALossMakesTheClownVanishThenTheMatchingClownScaresThenTheGameOverShowsItsTip(string kind, string vanished, string scare, string tip)
+	{
+		int night = Night(kind);
+		GameControl_Manager gcm = StartNight(night);
+		Lose(kind);
+		Transform rooms = gcm.AllSceneHolder.transform;
+		Assert.Equal(vanished.Substring(0, 7), SceneManager.SceneScareArti);
+		Assert.False(rooms.Find(vanished).gameObject.activeSelf);
+		Play.Do("wait 2.6");
+		Assert.DoesNotContain("Extra_AudioChannel: ScJump", Play.Look());
+		Assert.True(Shown("GameControl") && Shown("Tablet_GUI"));
+		WaitFor(() => Play.Look().Contains("Extra_AudioChannel: ScJump"), 2.6f);
+		Play.Do("wait 0.1");
+		Assert.False(Shown("AllSceneHolder") || Shown("Tablet_GUI") || Shown("Tablet_Btn") || Shown("HideDesk_Btn"));
+		GameObject anim = Player.Find(scare);
+		Assert.NotNull(anim);
+		if (kind == "pillar") Assert.Contains("Monster animation: mon_scare", Log());
+		else Assert.EndsWith("_scare", anim.GetComponent<SkeletonAnimation>().state.ToString());
+		Assert.False(Shown("Red_Square"));
+		WaitFor(() => Shown("Red_Square"), 2.5f);
+		Assert.False(GameOverShown());
+		WaitFor(GameOverShown, 2f);
+		Assert.Equal(tip, Hint());
+		Assert.Equal(1, PlayerPrefs.GetInt("NightFailed" + night));
+		Assert.Equal(1, PlayerPrefs.GetInt("nightsFail" + night));
+		NoErrors();
+	}
+
+	[Fact]
+	public void GameOverFadesInWithTheTipInTheSavedLanguageAndAsksTheAdStandInForAnAd()
+	{
+		StartNight(1, Store_Zalvomex.GoogleDemo, LanguageScary.spa);
+		Lose("fat");
+		int mark = Log().Length;
+		WaitFor(GameOverShown, 10f);
+		UIPanel panel = GameObject.Find("GameOverBlack").GetComponent<UIPanel>();
+		Assert.True(panel.alpha < 0.2f);
+		Assert.Equal("Pista: Presiona el botón rojo en tu escritorio para observar el pasillo frente a ti.", Hint());
+		Play.Do("wait 1.6");
+		Assert.Equal(1f, panel.alpha);
+		Assert.Contains("Showing Heyzap Ads Ads", Log().Substring(mark));
+		Assert.DoesNotContain("Heyzap video show", Log());
+		Assert.False(Shown("Social") || Shown("continue_btn") || Shown("FullGameOffer") || Shown("video_btn"));
+		NoErrors();
+	}
+
+	[Fact]
+	public void RetryAfterTheFadeReplaysTheNightFromScratchAndMenuGoesToTheMenu()
+	{
+		StartNight(3);
+		Lose("girl");
+		WaitFor(GameOverShown, 10f);
+		Play.Do("tap retry_btn", "wait 0.5");
+		Assert.Equal(1, Log().Split("[scene] transition").Length - 1);
+		Play.Do("wait 1", "tap retry_btn", "wait 0.2");
+		Assert.Equal(2, Log().Split("[scene] transition").Length - 1);
+		Assert.Equal("mainScene", Application.loadedLevelName);
+		Assert.Equal("Night Three", GameObject.Find("NightLabel").GetComponent<UILabel>().text);
+		Assert.False(GameControl_Manager.PlayerISGoingTo_Die || GameControl_Manager.NightGamePlayIsStarted || SceneManager.MakeCharDisapear);
+		Assert.Equal(CharType.EMPTY, SceneManager.CharThatToScare);
+		Assert.Equal("room_13", SceneManager.GirlClown_sc);
+		Assert.False(Shown("GameOverBlack") || Shown("Red_Square") || Shown("girl_anim(Clone)"));
+		Assert.Contains("ClockLabel: 12 AM", Play.Look());
+		Assert.Contains("EnergyPercent: 100%", Play.Look());
+
+		Lose("skinny");
+		Assert.Equal(2, PlayerPrefs.GetInt("NightFailed3"));
+		WaitFor(GameOverShown, 10f);
+		Assert.Equal(2, PlayerPrefs.GetInt("nightsFail3"));
+		Play.Do("wait 1.6", "tap menu_btn", "wait 1");
+		Assert.Equal("startingMenu", Application.loadedLevelName);
+		Assert.False(SceneManager.MakeCharDisapear);
+		NoErrors();
+	}
+
+	/// <summary>Points connection checks at a server on 127.0.0.1 that answers 200.</summary>
+	sealed class Online : IDisposable
+	{
+		readonly IWebProxy m_Saved = WebRequest.DefaultWebProxy;
+		readonly TcpListener m_Server = new TcpListener(IPAddress.Loopback, 0);
+
+		public Online()
+		{
+			m_Server.Start();
+			m_Server.BeginAcceptTcpClient(Answer, null);
+			WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:" + ((IPEndPoint)m_Server.LocalEndpoint).Port);
+		}
+
+		void Answer(IAsyncResult r)
+		{
+			try
+			{
+				using (TcpClient c = m_Server.EndAcceptTcpClient(r))
+				{
+					m_Server.BeginAcceptTcpClient(Answer, null);
+					NetworkStream s = c.GetStream();
+					byte[] buf = new byte[4096];
+					string head = "";
+					while (!head.Contains("\r\n\r\n"))
+					{
+						int n = s.Read(buf, 0, buf.Length);
+						if (n <= 0) break;
+						head += Encoding.ASCII.GetString(buf, 0, n);
+					}
+					byte[] reply = Encoding.ASCII.GetBytes("HTTP/1.1 200 OK\r\nContent-Length: 2\r\nConnection: close\r\n\r\nok");
+					s.Write(reply, 0, reply.Length);
+				}
+			}
+			catch (Exception) { }
+		}
+
+		public void Dispose()
+		{
+			WebRequest.DefaultWebProxy = m_Saved;
+			m_Server.Stop();
+		}
+	}
+
+	[Theory]
+	[InlineData(Store_Zalvomex.GoogleFull, 6, "facebook")]
+	[InlineData(Store_Zalvomex.NookDemo, 1, "twitter")]
+	public void SigningInAndPostingFromTheEndScreenUnlocksNightOfHell(Store_Zalvomex store, int night, string network)
+	{
+		using (new Online())
+		{
+			FromMenu(store, night, false);
+			ShortNight();
+			Play.Do("wait 30");
+			Assert.True(Shown("GameOverBlack/Social/" + network));
+			Assert.False(Shown("continue_btn") || Shown("retry_btn"));
+			Play.Do("tap " + network, "wait 0.2");
+			Assert.Contains(network == "facebook" ? "Facebook login" : "Twitter sign-in", Log());
+			Assert.False(PlayerPrefs.HasKey("n7_Unlocked"));
+			Assert.Equal(network == "facebook" ? "Facebook share" : "Twitter share", Play.Find<UILabel>(network + "/Label").text);
+			Play.Do("tap " + network, "wait 0.2");
+			Assert.Contains(network == "facebook" ? "[Share] Facebook post: " : "[Share] Twitter post: ", Log());
+			Assert.Equal("True", PlayerPrefs.GetString("n7_Unlocked"));
+			Assert.False(Shown("Social"));
+			if (store == Store_Zalvomex.GoogleFull)
+			{
+				Play.Do("tap continue_btn", "wait 0.2");
+				Assert.Equal("Night Of Hell", GameObject.Find("NightLabel").GetComponent<UILabel>().text);
+			}
+			else
+			{
+				Assert.False(Shown("GameOverBlack"));
+				Assert.True(Shown("AllSceneHolder") && Shown("Tablet_Btn"));
+				Assert.False(GameControl_Manager.NightISFinished);
+				Play.Do("wait 2");
+				Assert.True(Shown("BonusHourText"));
+				Play.Do("wait 2");
+				Assert.Contains("ClockLabel: 8 AM", Play.Look());
+				Assert.True(Shown("FullGameOffer/fullGameBtn"));
+			}
+		}
+		NoErrors();
+	}
+
+	[Fact]
+	public void DemoPlaysNightOneAndItsBonusHourThenOffersTheFullGame()
+	{
+		FromMenu(Store_Zalvomex.GoogleDemo, 4, true);
+		Assert.Equal(1, GameControl_Manager.Current_Night);
+		ShortNight();
+		WaitFor(() => Play.Look().Contains("ClockLabel: 7 AM"), 25f);
+		Assert.False(GameControl_Manager.NightISFinished);
+		Play.Do("wait 2");
+		Assert.True(Shown("BonusHourText"));
+		Play.Do("wait 1.2");
+		Assert.Contains("ClockLabel: 8 AM", Play.Look());
+		Assert.True(GameControl_Manager.NightISFinished);
+		Play.Do("wait 8");
+		Assert.True(Shown("FullGameOffer/offer_title") && Shown("fullGameBtn"));
+		Assert.False(Shown("retry_btn") || Shown("continue_btn") || Shown("Social"));
+		Play.Do("tap fullGameBtn");
+		Assert.Contains("[OpenURL] " + PlayerPrefs.GetString("fullGameLink"), Log());
+		NoErrors();
+	}
+
+	[Fact]
+	public void ArcadeNightsPastSevenPlayWinGoOnAndLose()
+	{
+		StartNight(8, arcade: true);
+		ShortNight();
+		Play.Do("wait 30");
+		Assert.Equal(9, PlayerPrefs.GetInt("arcade_night"));
+		Assert.Equal(1, PlayerPrefs.GetInt("Night_Won8"));
+		Assert.False(Shown("offer_title"));
+		Play.Do("tap fullGameBtn", "wait 0.2");
+		Assert.Equal("Arcade Night 9", GameObject.Find("NightLabel").GetComponent<UILabel>().text);
+		Lose("girl");
+		WaitFor(GameOverShown, 10f);
+		Assert.Equal(1, PlayerPrefs.GetInt("NightFailed9"));
+		Assert.Equal(1, PlayerPrefs.GetInt("nightsFail9"));
+		Play.Do("wait 1.6", "tap retry_btn", "wait 0.2");
+		Assert.Equal("Arcade Night 9", GameObject.Find("NightLabel").GetComponent<UILabel>().text);
+		ArcadeManager.ARCADE_MODE_IS_ON = false;
+		NoErrors();
+	}
+}
