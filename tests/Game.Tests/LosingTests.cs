@@ -74,9 +74,10 @@ public class LosingTests
 	static string Hint() { return Play.Find<UILabel>("GameOverBlack/hint_label").text; }
 	static bool GameOverShown() { return Shown("GameOverBlack/BTN_Container/retry_btn"); }
 
-	/// <summary>Plays the night on to a loss of that kind: a clown left to attack from room 2 (or the hallway), the tablet
-	/// left on until the energy runs out, or a challenge left alone; the other clowns and challenges are off.</summary>
-	static void Lose(string kind)
+	/// <summary>Plays the night on to a loss of that kind, watching the scaring clown's room on the tablet: a clown left to
+	/// attack from room 2 (or the hallway), the energy used up, or a challenge left alone; the other clowns and challenges are off.
+	/// Gives the clown's sprite in that room if the camera showed it until the loss.</summary>
+	static string Lose(string kind)
 	{
 		NightsChallengeSetup table = GameControl_Manager.CUR_NIGHT_CHALL;
 		if (kind != "tile") table.Puzzle_4Tiles_Chal = false;
@@ -85,10 +86,10 @@ public class LosingTests
 		table.ThermoControl_Chal = kind == "energy";
 		table.GirlISAwake = table.FatISAwake = table.SkinnyISAwake = false;
 		SkipCall();
+		string room = kind == "pillar" ? "room_06" : kind == "girl-hallway" ? "room_04" : kind == "girl" || kind == "skinny" || kind == "fat" ? "room_02" : "room_13";
 		if (kind.StartsWith("girl") || kind == "skinny" || kind == "fat")
 		{
 			CharType who = kind.StartsWith("girl") ? CharType.GIRL_CLOWN : kind == "fat" ? CharType.FAT_CLOWN : CharType.SKINNY_CLOWN;
-			string room = kind == "girl-hallway" ? "room_04" : "room_02";
 			if (who == CharType.GIRL_CLOWN) SceneManager.GirlClown_sc = room;
 			else if (who == CharType.FAT_CLOWN) SceneManager.FatClown_sc = room;
 			else SceneManager.SkinnyClown_sc = room;
@@ -97,8 +98,13 @@ public class LosingTests
 			Clown(who).SendMessage("doAttack");
 			if (kind == "girl-hallway") Clown(who).SendMessage("doHallwayAttack");
 		}
-		if (kind == "energy") Play.Do("tap Tablet_Btn");
-		WaitFor(() => SceneManager.CharThatToScare != CharType.EMPTY, 600f);
+		Play.Do("tap Tablet_Btn", "wait 0.5", "tap MainFloorTablet/" + room);
+		string clown = room + "/char/" + (kind == "pillar" ? "monster" : kind.StartsWith("girl") ? "girl" : kind == "skinny" || kind == "tile" ? "skinny" : "fat");
+		GameObject sprite = Gcm().AllSceneHolder.transform.Find(clown).gameObject;
+		bool seen = false;
+		WaitFor(() => { if (GameControl_Manager.PlayerISGoingTo_Die) return true; seen = sprite.activeSelf; return false; }, 600f);
+		WaitFor(() => SceneManager.CharThatToScare != CharType.EMPTY, 3f);
+		return seen ? clown : null;
 	}
 
 	static int Night(string kind) { return kind == "steam" ? 4 : kind == "pillar" ? 7 : kind == "energy" ? 2 : 1; }
@@ -106,24 +112,24 @@ public class LosingTests
 	// ---- the jobs ----
 
 	[Theory]
-	[InlineData("girl", "room_02/char/girl", "LosingEvents/girl_anim(Clone)", "Hint: When Logi or Sally is nearby, hide under the desk.")]
-	[InlineData("skinny", "room_02/char/skinny", "LosingEvents/sk_anim(Clone)", "Hint: When Logi or Sally is nearby, hide under the desk.")]
-	[InlineData("fat", "room_02/char/fat", "LosingEvents/fat_anim(Clone)", "Hint: Press the red button on your desk to check the hallway in front of you.")]
-	[InlineData("energy", "room_13/char/fat", "LosingEvents/fat_anim(Clone)", "Hint: The water fountain, security monitors and the hallway’s red light consume energy, so use them wisely.")]
-	[InlineData("tile", "room_13/char/skinny", "LosingEvents/sk_anim(Clone)", "Hint: Try to fix the tiles in camera 15 as strange things may happen.")]
-	[InlineData("steam", "room_13/char/fat", "LosingEvents/fat_anim(Clone)", "Hint: Make sure room 8 is always steamy.")]
-	[InlineData("pillar", "room_06/char/monster", "MonsterPanel/mon_anim(Clone)", "Hint: Icons in room 6 must match those in room 20 within the underground tunnels.")]
-	public void ALossMakesTheClownVanishThenTheMatchingClownScaresThenTheGameOverShowsItsTip(string kind, string vanished, string scare, string tip)
+	[InlineData("girl", "LosingEvents/girl_anim(Clone)", "Hint: When Logi or Sally is nearby, hide under the desk.")]
+	[InlineData("skinny", "LosingEvents/sk_anim(Clone)", "Hint: When Logi or Sally is nearby, hide under the desk.")]
+	[InlineData("fat", "LosingEvents/fat_anim(Clone)", "Hint: Press the red button on your desk to check the hallway in front of you.")]
+	[InlineData("energy", "LosingEvents/fat_anim(Clone)", "Hint: The water fountain, security monitors and the hallway’s red light consume energy, so use them wisely.")]
+	[InlineData("tile", "LosingEvents/sk_anim(Clone)", "Hint: Try to fix the tiles in camera 15 as strange things may happen.")]
+	[InlineData("steam", "LosingEvents/fat_anim(Clone)", "Hint: Make sure room 8 is always steamy.")]
+	[InlineData("pillar", "MonsterPanel/mon_anim(Clone)", "Hint: Icons in room 6 must match those in room 20 within the underground tunnels.")]
+	public void ALossMakesTheClownVanishThenTheMatchingClownScaresThenTheGameOverShowsItsTip(string kind, string scare, string tip)
 	{
 		int night = Night(kind);
 		GameControl_Manager gcm = StartNight(night);
-		Lose(kind);
-		Transform rooms = gcm.AllSceneHolder.transform;
-		Assert.Equal(vanished.Substring(0, 7), SceneManager.SceneScareArti);
-		Assert.False(rooms.Find(vanished).gameObject.activeSelf);
+		string seen = Lose(kind);
+		Assert.NotNull(seen);
+		Assert.Equal(seen.Substring(0, 7), SceneManager.SceneScareArti);
+		Assert.False(gcm.AllSceneHolder.transform.Find(seen).gameObject.activeSelf);
 		Play.Do("wait 2.6");
 		Assert.DoesNotContain("Extra_AudioChannel: ScJump", Play.Look());
-		Assert.True(Shown("GameControl") && Shown("Tablet_GUI"));
+		Assert.True(Shown("Tablet_Btn") && Shown("Tablet_GUI"));
 		WaitFor(() => Play.Look().Contains("Extra_AudioChannel: ScJump"), 2.6f);
 		Play.Do("wait 0.1");
 		Assert.False(Shown("AllSceneHolder") || Shown("Tablet_GUI") || Shown("Tablet_Btn") || Shown("HideDesk_Btn"));
@@ -310,6 +316,52 @@ public class LosingTests
 		Play.Do("wait 1.6", "tap retry_btn", "wait 0.2");
 		Assert.Equal("Arcade Night 9", GameObject.Find("NightLabel").GetComponent<UILabel>().text);
 		ArcadeManager.ARCADE_MODE_IS_ON = false;
+		NoErrors();
+	}
+
+	// ---- the rules they rest on ----
+
+	[Theory]
+	[InlineData("girl-hallway", null, null, 0, "Hint: Press the red button on your desk to check the hallway in front of you.")]
+	[InlineData("girl", null, null, 4, "Hint: When Logi or Sally is nearby, hide under the desk. Failure to keep track of all the clowns will make them more aggressive.")]
+	[InlineData("fat", "fatTip", "True", 0, "Hint: Pogo (the fat clown) is not a big fan of the sound of water.")]
+	[InlineData("energy", "energyTip", "True", 0, "Hint: Watch the thermostat’s temperature as it drains your energy.")]
+	public void TipFollowsWhereTheClownCameFromAlternatesForFatAndEnergyAndAddsTheUntrackedHint(string kind, string flag, string saved, int untracked, string tip)
+	{
+		StartNight(Night(kind));
+		if (flag != null) PlayerPrefs.SetString(flag, saved);
+		for (int i = 0; i < untracked; i++) ScaryEvents.On_CharacterNotDetectedFunc();
+		Lose(kind);
+		WaitFor(GameOverShown, 10f);
+		Assert.Equal(tip, Hint());
+		if (flag != null) Assert.Equal(saved == "True" ? "False" : "True", PlayerPrefs.GetString(flag));
+		NoErrors();
+	}
+
+	[Theory]
+	[InlineData(Store_Zalvomex.GoogleFull, 3, false, false, "Night Four")]
+	[InlineData(Store_Zalvomex.GoogleFull, 6, true, false, "Night Of Hell")]
+	[InlineData(Store_Zalvomex.GoogleFull, 6, false, true, "menu")]
+	[InlineData(Store_Zalvomex.GoogleDemo, 1, false, false, "offer")]
+	[InlineData(Store_Zalvomex.NookDemo, 1, false, false, "social")]
+	public void WonNightEndsOnTheScreenItsNightStoreAndUnlockCallFor(Store_Zalvomex store, int night, bool n7Unlocked, bool finished, string next)
+	{
+		ArcadeManager.ARCADE_MODE_IS_ON = false;
+		StoreType_Galnorix.AnylyticsStore = store;
+		Play.Start("transition", store);
+		GameDataManager data = new GameDataManager();
+		data.SetCurStoreType(store);
+		data.SetCurrentNight(night);
+		data.SetNight7_Unlocked(n7Unlocked);
+		data.SetGameIsFinished(finished);
+		Play.Do("wait 0.1");
+		ShortNight();
+		Play.Do("wait 30");
+		if (next == "menu") Assert.Equal("startingMenu", Application.loadedLevelName);
+		else if (next == "offer") Assert.True(Shown("FullGameOffer/fullGameBtn") && !Shown("Social"));
+		else if (next == "social") Assert.True(Shown("Social/twitter") && !Shown("FullGameOffer"));
+		else Assert.Equal(next, GameObject.Find("NightLabel").GetComponent<UILabel>().text);
+		Assert.Equal(Math.Min(night + 1, 7), PlayerPrefs.GetInt("current_night"));
 		NoErrors();
 	}
 }
