@@ -11,7 +11,6 @@ public static partial class Scenes
 
 	static void BuildMain()
 	{
-		RegisterMainResources();
 
 		// The controller, its night table and the clowns' AIs on active children.
 		GameObject control = Build.Obj("GameControl");
@@ -305,8 +304,8 @@ public static partial class Scenes
 		return go;
 	}
 
-	/// <summary>What the night loads from Resources: jump-scare prefabs, the phone call's clips, the Twitter share picture.</summary>
-	static void RegisterMainResources()
+	/// <summary>What the game loads from Resources: jump-scare prefabs, the phone call's clips, the Twitter share picture.</summary>
+	static void RegisterResources()
 	{
 		Resources.Register("Art/sk_anim", () => JumpScare("sk_anim", "sk_scare", 1.8f));
 		Resources.Register("Art/fat_anim", () => JumpScare("fat_anim", "fat_scare", 2f));

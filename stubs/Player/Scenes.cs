@@ -13,6 +13,7 @@ public static partial class Scenes
 	public static void Register(Store_Zalvomex store)
 	{
 		Store = store;
+		RegisterResources();
 		Engine.Scenes[Splash] = BuildSplash;
 		Engine.Scenes[SplashGalnorix] = BuildSplashGalnorix;
 		Engine.Scenes["transition"] = BuildTransition;
