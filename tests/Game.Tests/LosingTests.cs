@@ -194,55 +194,12 @@ public class LosingTests
 		NoErrors();
 	}
 
-	/// <summary>Points connection checks at a server on 127.0.0.1 that answers 200.</summary>
-	sealed class Online : IDisposable
-	{
-		readonly IWebProxy m_Saved = WebRequest.DefaultWebProxy;
-		readonly TcpListener m_Server = new TcpListener(IPAddress.Loopback, 0);
-
-		public Online()
-		{
-			m_Server.Start();
-			m_Server.BeginAcceptTcpClient(Answer, null);
-			WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:" + ((IPEndPoint)m_Server.LocalEndpoint).Port);
-		}
-
-		void Answer(IAsyncResult r)
-		{
-			try
-			{
-				using (TcpClient c = m_Server.EndAcceptTcpClient(r))
-				{
-					m_Server.BeginAcceptTcpClient(Answer, null);
-					NetworkStream s = c.GetStream();
-					byte[] buf = new byte[4096];
-					string head = "";
-					while (!head.Contains("\r\n\r\n"))
-					{
-						int n = s.Read(buf, 0, buf.Length);
-						if (n <= 0) break;
-						head += Encoding.ASCII.GetString(buf, 0, n);
-					}
-					byte[] reply = Encoding.ASCII.GetBytes("HTTP/1.1 200 OK\r\nContent-Length: 2\r\nConnection: close\r\n\r\nok");
-					s.Write(reply, 0, reply.Length);
-				}
-			}
-			catch (Exception) { }
-		}
-
-		public void Dispose()
-		{
-			WebRequest.DefaultWebProxy = m_Saved;
-			m_Server.Stop();
-		}
-	}
-
 	[Theory]
 	[InlineData(Store_Zalvomex.GoogleFull, 6, "facebook")]
 	[InlineData(Store_Zalvomex.NookDemo, 1, "twitter")]
 	public void SigningInAndPostingFromTheEndScreenUnlocksNightOfHell(Store_Zalvomex store, int night, string network)
 	{
-		using (new Online())
+		using (new Net(true))
 		{
 			FromMenu(store, night, false);
 			ShortNight();
