@@ -13,6 +13,14 @@ public class PillarIconManager : MonoBehaviour {
 	public UISprite[] PillarIcons;
 	public int IconCount = 3;
 
+	// The names are static: a retried or next night starts from "icon_1", as the lock buttons do.
+	void Awake()
+	{
+		BotIconName = "icon_1";
+		MidIconName = "icon_1";
+		TopIconName = "icon_1";
+	}
+
 	/// <summary>
 	/// Picks new icon names: at least one differs from the current ones.
 	/// </summary>

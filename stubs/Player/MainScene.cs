@@ -13,15 +13,6 @@ public static partial class Scenes
 	{
 		RegisterMainResources();
 
-		// The controller, its night table and the clowns' AIs on active children.
-		GameObject control = Build.Obj("GameControl");
-		GameControl_Manager gcm = Build.Add<GameControl_Manager>(control, "IS_DEBUG", false);
-		Build.Add<NightsChallengeSetup>(control);
-		Build.Add<GirlClown_AI>(Build.Obj("GirlClown", control.transform));
-		Build.Add<FatClown_AI>(Build.Obj("FatClown", control.transform));
-		Build.Add<SkinnyClown_AI>(Build.Obj("SkinnyClown", control.transform));
-		Build.Add<Monster_AI>(Build.Obj("MonsterClown", control.transform));
-
 		LocalizationManager lang = Build.Add<LocalizationManager>(Build.Obj("LocalizationManager"));
 		Heyzap_Zalvomex heyzap = Build.Add<Heyzap_Zalvomex>(Build.Obj("Heyzap"));
 		GameObject social = Build.Obj("SocialManager");
@@ -58,6 +49,16 @@ public static partial class Scenes
 			"mon_audio01", Clip("mon_audio01", 3f), "mon_breathing", Clip("mon_breathing", 3f),
 			"ScJump1", Clip("ScJump1", 2f), "ScJump2", Clip("ScJump2", 2f), "ScJump3", Clip("ScJump3", 2f));
 		InGamePhoneAudioManager phone = Build.Add<InGamePhoneAudioManager>(phoneObj, "LangManager", lang);
+
+		// The controller, its night table and the clowns' AIs on active children. It comes after the
+		// sound manager: the fountain sound reads the fountain flag before the controller turns it.
+		GameObject control = Build.Obj("GameControl");
+		GameControl_Manager gcm = Build.Add<GameControl_Manager>(control, "IS_DEBUG", false);
+		Build.Add<NightsChallengeSetup>(control);
+		Build.Add<GirlClown_AI>(Build.Obj("GirlClown", control.transform));
+		Build.Add<FatClown_AI>(Build.Obj("FatClown", control.transform));
+		Build.Add<SkinnyClown_AI>(Build.Obj("SkinnyClown", control.transform));
+		Build.Add<Monster_AI>(Build.Obj("MonsterClown", control.transform));
 
 		// The office view and its controls.
 		GameObject ui = Build.Obj("UI Root");
@@ -300,8 +301,10 @@ public static partial class Scenes
 		Build.Add<UISprite>(go);
 		BTN_MonsterLockManager lockMgr = Build.Add<BTN_MonsterLockManager>(go);
 		Build.Add<UIButton>(go).onClick.Add(Build.Call(lockMgr, "SendOut_CurrentIconName", go));
-		for (int i = 1; i <= 3; i++) Build.Sprite("icon_" + i, go.transform, "icon_" + i).enabled = i == 1;
+		// The border comes first: the button tints its icons red on nights without the lock only
+		// when the last child it scans is an icon.
 		Build.Sprite("Sprite", go.transform);
+		for (int i = 1; i <= 3; i++) Build.Sprite("icon_" + i, go.transform, "icon_" + i).enabled = i == 1;
 		return go;
 	}
 
