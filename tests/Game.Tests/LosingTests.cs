@@ -94,7 +94,8 @@ public class LosingTests
 			else if (who == CharType.FAT_CLOWN) SceneManager.FatClown_sc = room;
 			else SceneManager.SkinnyClown_sc = room;
 			ScaryEvents.OnCharacterMoved_Func();
-			if (kind == "girl-hallway") table.GirlAggression = 100;
+			// The odds are read at night start: build them again from the raised aggression.
+			if (kind == "girl-hallway") { table.GirlAggression = 100; Clown(who).CharInit(); }
 			Clown(who).SendMessage("doAttack");
 			if (kind == "girl-hallway") Clown(who).SendMessage("doHallwayAttack");
 		}

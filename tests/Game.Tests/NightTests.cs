@@ -383,6 +383,8 @@ public class NightTests
 		GameControl_Manager.CUR_NIGHT_CHALL.GirlAggression = aggression;
 		SkipCall();
 		Character_AI girl = Clown(gcm, CharType.GIRL_CLOWN);
+		// The odds are read at night start: build them again from the new aggression.
+		girl.CharInit();
 		SetRoom(CharType.GIRL_CLOWN, from);
 		if (taken) SetRoom(CharType.SKINNY_CLOWN, "room_02");
 		if (taken) Clown(gcm, CharType.SKINNY_CLOWN).SendMessage("doAttack");
