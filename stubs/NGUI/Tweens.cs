@@ -11,30 +11,15 @@ public abstract class UITweener : MonoBehaviour
 {
 	public enum Style { Once, Loop, PingPong }
 
-	/// <summary>The tween whose onFinished list is running, else null.</summary>
-	public static UITweener current;
-
 	public Style style = Style.Once;
 	public float delay;
 	public float duration = 1f;
-	public bool ignoreTimeScale = true;
 	public List<EventDelegate> onFinished = new List<EventDelegate>();
 
 	float m_Factor;
 	Direction m_Direction = Direction.Forward;
 	bool m_Started;
 	float m_Wait;
-
-	/// <summary>How far along the tween is, 0 at from and 1 at to.</summary>
-	public float tweenFactor
-	{
-		get { return m_Factor; }
-		set
-		{
-			m_Factor = Mathf.Clamp01(value);
-			Apply(m_Factor);
-		}
-	}
 
 	/// <summary>Sets the tween's value for a factor between 0 and 1.</summary>
 	protected abstract void Apply(float factor);
@@ -47,7 +32,8 @@ public abstract class UITweener : MonoBehaviour
 
 	void Update()
 	{
-		float delta = ignoreTimeScale ? Time.unscaledDeltaTime : Time.deltaTime;
+		// As NGUI's tweens by default, it runs on unscaled time.
+		float delta = Time.unscaledDeltaTime;
 		if (!m_Started)
 		{
 			m_Started = true;
@@ -86,32 +72,13 @@ public abstract class UITweener : MonoBehaviour
 			m_Factor = m_Direction == Direction.Forward ? 1f : 0f;
 			Apply(m_Factor);
 			enabled = false;
-			Finished();
+			EventDelegate.Execute(onFinished);
 			return;
 		}
 		Apply(m_Factor);
 	}
 
-	void Finished()
-	{
-		UITweener previous = current;
-		current = this;
-		try
-		{
-			EventDelegate.Execute(onFinished);
-		}
-		finally
-		{
-			current = previous;
-		}
-	}
-
 	public void Play()
-	{
-		Play(true);
-	}
-
-	public void PlayForward()
 	{
 		Play(true);
 	}

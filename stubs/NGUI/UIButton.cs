@@ -4,19 +4,7 @@ using UnityEngine;
 
 public class UIButton : MonoBehaviour
 {
-	/// <summary>The button whose onClick list is running, else null.</summary>
-	public static UIButton current;
-
-	bool m_Clickable = true;
-
 	public List<EventDelegate> onClick = new List<EventDelegate>();
-
-	/// <summary>When false (or the component is disabled) clicks do nothing.</summary>
-	public bool isEnabled
-	{
-		get { return enabled && m_Clickable; }
-		set { m_Clickable = value; }
-	}
 
 	// Instantiate copies components shallowly: give each copy its own list, as Unity would.
 	void Awake()
@@ -24,19 +12,11 @@ public class UIButton : MonoBehaviour
 		onClick = new List<EventDelegate>(onClick);
 	}
 
-	// The host delivers a click by sending the "OnClick" message to the button's object.
+	// The host delivers a click by sending the "OnClick" message to the button's object; a
+	// disabled button does nothing.
 	void OnClick()
 	{
-		if (!isEnabled) return;
-		UIButton previous = current;
-		current = this;
-		try
-		{
+		if (enabled)
 			EventDelegate.Execute(onClick);
-		}
-		finally
-		{
-			current = previous;
-		}
 	}
 }
