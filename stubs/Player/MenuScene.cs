@@ -1,3 +1,4 @@
+// The host stand-in's start menu scene: its objects, names, components, inspector values and bindings.
 using UnityEngine;
 
 public static partial class Scenes
