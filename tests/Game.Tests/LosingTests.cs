@@ -1,8 +1,5 @@
 using System;
-using System.Net;
-using System.Net.Sockets;
 using System.Reflection;
-using System.Text;
 using UnityEngine;
 using Xunit;
 
