@@ -297,6 +297,7 @@ public class StartMenu_Manager : MonoBehaviour {
 		if(!savedData.GetNight7_Unlocked())//first time
 		{
 			savedData.SetNight7_Unlocked(true);
+			isNight7Unlocked = true;
 			checkFor_UnlockNight7();
 		}
 	}

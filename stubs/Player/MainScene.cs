@@ -176,7 +176,7 @@ public static partial class Scenes
 		monster.tag = "monster";
 		UISprite redLight = Build.Sprite("RedLight", room06);
 		Build.Add<Sc_06CostumizedFuncs>(room06.gameObject, "RedLight_Wiget", redLight,
-			"Monster_RedLighting", new UISprite[] { Build.Sprite("MonsterRedLight_1", room06), Build.Sprite("MonsterRedLight_2", room06) });
+			"Monster_RedLighting", new UISprite[] { Build.Sprite("MonsterRedLight_1", redLight.transform), Build.Sprite("MonsterRedLight_2", redLight.transform) });
 		Transform room08 = all.transform.Find("room_08");
 		UISprite painting = Build.Sprite("PaintingLight", room08);
 		painting.enabled = false;
@@ -223,7 +223,7 @@ public static partial class Scenes
 		UILabel continueL = Build.Label("Label", Build.Button("continue_btn", o, null, null).transform, "Continue");
 		GameObject offer = Build.Obj("FullGameOffer", o);
 		Build.Label("offer_title", offer.transform, "");
-		UILabel fullGameL = Build.Label("Label", Build.Button("fullGameBtn", offer.transform, null, null).transform, "");
+		UILabel fullGameL = Build.Label("Label", Build.Button("fullGameBtn", offer.transform, null, null).transform, "Continue");
 
 		// The losing sequence, the ghost face and the black title screen.
 		GameObject losing = Build.Obj("LosingEvents", u);

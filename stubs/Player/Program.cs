@@ -77,7 +77,7 @@ public static class Player
 		return t.parent == null ? t.name : PathOf(t.parent) + "/" + t.name;
 	}
 
-	/// <summary>The scene name and what is on screen: labels, buttons and the sounds playing.</summary>
+	/// <summary>The scene name and what is on screen: labels, buttons, sprites and the sounds playing.</summary>
 	public static string Look()
 	{
 		StringBuilder sb = new StringBuilder();
@@ -89,6 +89,14 @@ public static class Player
 			if (label != null && label.enabled) sb.AppendLine("label " + PathOf(go.transform) + ": " + label.text);
 			UIButton button = go.GetComponent<UIButton>();
 			if (button != null && button.enabled) sb.AppendLine("button " + PathOf(go.transform));
+			UISprite sprite = go.GetComponent<UISprite>();
+			UI2DSprite sprite2D = go.GetComponent<UI2DSprite>();
+			if ((sprite != null && sprite.enabled) || (sprite2D != null && sprite2D.enabled))
+			{
+				Vector3 p = go.transform.localPosition;
+				sb.AppendLine("sprite " + PathOf(go.transform) + (sprite != null && sprite.spriteName != "" ? ": " + sprite.spriteName : "")
+					+ (p.x != 0f || p.y != 0f ? string.Format(CultureInfo.InvariantCulture, " at {0:0.#},{1:0.#}", p.x, p.y) : ""));
+			}
 			foreach (AudioSource source in go.GetComponents<AudioSource>())
 				foreach (AudioClip clip in source.Sounding())
 					sb.AppendLine("sound " + PathOf(go.transform) + ": " + clip.name);

@@ -184,6 +184,7 @@ public class ChallengeTests
 		Assert.True(Sounds("beep_warning"));
 		Play.Do("tap Tablet_Btn");
 		for (int i = 0; i < 3; i++) Assert.Equal(names[i], icons[i].spriteName);
+		Assert.Contains("room_20/PillarContainerObject/PillarIcon_Top: " + names[2] + "\n", Play.Look());
 		Assert.All(icons, s => Assert.True(s.enabled));
 		Assert.True(Shown("ToggleMap/Warn_SwitchT"));
 		Play.Do("tap ToggleMap");
@@ -194,6 +195,7 @@ public class ChallengeTests
 		Play.Do("wait 0.1");
 		Assert.False(Warning());
 		Assert.False(Sounds("beep_warning"));
+		Assert.Contains("BTN_MonLock_3/" + names[2] + ": " + names[2] + "\n", Play.Look());
 		Assert.False(Shown("room_06/Warn_PillarIconT"));
 
 		Play.Do("tap BTN_MonLock_2", "tap Tablet_Btn", "wait " + (table.PillarThreshold - 1));

@@ -87,17 +87,22 @@ public class MenuTests
 	}
 
 	[Fact]
-	public void SharingOnlineUnlocksNightOfHellThreeSecondsLater()
+	public void SharingOnlineUnlocksNightOfHellThreeSecondsLaterAndContinueStartsIt()
 	{
 		using (new Net(true))
 		{
 			StartMenu(Store_Zalvomex.GoogleFull);
+			PlayerPrefs.SetInt("current_night", 7);
+			PlayerPrefs.SetString("isNewGame", "False");
 			Play.Do("wait 1", "tap Bonus", "wait 1", "tap t_share", "wait 2.9");
 			Assert.Contains("[OpenURL] https://twitter.com/", Play.Log.ToString());
 			Assert.False(PlayerPrefs.HasKey("n7_Unlocked"));
 			Play.Do("wait 0.2");
 			Assert.Equal("True", Pref("n7_Unlocked"));
 			Assert.StartsWith("Night of Hell is unlocked", Play.Find<UILabel>("rewards/titlelocked").text);
+			Play.Do("tap backBTN", "wait 1", "tap Continue", "wait 2");
+			Assert.Equal("mainScene", Application.loadedLevelName);
+			Assert.Equal(7, new GameDataManager().GetCurrentNight());
 		}
 	}
 

@@ -164,6 +164,7 @@ public class NightTests
 		Assert.True(Shows("room_09"));
 		Assert.False(Shows("room_13"));
 		Assert.True(GameObject.Find("AllSceneHolder/room_09/char/girl").activeSelf);
+		Assert.Contains("sprite UI Root/AllSceneHolder/room_09/char/girl\n", Play.Look());
 		Assert.Equal(Color.green, GameObject.Find("MainFloorTablet/room_09").GetComponent<UISprite>().color);
 		Assert.Equal(Color.white, GameObject.Find("MainFloorTablet/room_13").GetComponent<UISprite>().color);
 
