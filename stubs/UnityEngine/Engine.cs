@@ -380,8 +380,13 @@ namespace UnityEngine
 		/// <summary>Forgets every object, timer and coroutine and clears the saved prefs.</summary>
 		public static void Reset()
 		{
-			foreach (GameObject go in SceneObjects())
-				if (go.transform.m_Parent == null) DestroyNow(go);
+			// An OnDestroy may build a new object (a plug-in singleton asked for): that one goes too.
+			for (bool any = true; any; )
+			{
+				any = false;
+				foreach (GameObject go in SceneObjects())
+					if (go.transform.m_Parent == null) { DestroyNow(go); any = true; }
+			}
 			s_Objects.Clear();
 			s_Coroutines.Clear();
 			s_Timers.Clear();
