@@ -76,6 +76,14 @@ public class Admob_Zalvomex : MonoBehaviour
 	void OnDisable()
 	{
 	}
+
+	// The AdMob controller outlives the scene, so the listeners added in Start leave with this
+	// object.
+	void OnDestroy()
+	{
+		AndroidAdMobController.instance.removeEventListener("on_interstitial_ad_loaded", OnInterstisialsLoaded);
+		AndroidAdMobController.instance.removeEventListener("on_interstitial_ad_opened", OnInterstisialsOpen);
+	}
 	/// <summary>
 	/// The banner is destroyed only if some instance has shown one. B1Destrouy already tolerates a
 	/// null banner1.

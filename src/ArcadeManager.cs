@@ -143,8 +143,9 @@ using UnityEngine;
 			Rooms_alphaDis = new float[0];
 
 			
-			// Bands are ten nights wide and tested in order. A night below 1, or 99 and above,
-			// matches no band, and the band-set fields keep whatever values they already held.
+			// Bands are ten nights wide and tested in order; the last runs to night 99. A night below
+			// 1, or above 99, matches no band, and the band-set fields keep whatever values they
+			// already held.
 			if(arcade_night >= 1 && arcade_night < 11)
 			{
 				//Basic things							
@@ -272,6 +273,7 @@ using UnityEngine;
 				SteamThreshold			= 30.0f;
 				
 				//other option
+				ThermoControl_Chal  = false;
 				PillarIcon_Chal				= false;
 				
 			}
@@ -753,7 +755,7 @@ using UnityEngine;
 				
 			}
 			//==== 91-99 ==
-			else if(arcade_night >= 91 && arcade_night < 99)
+			else if(arcade_night >= 91 && arcade_night <= 99)
 			{
 				//Basic things							
 				AvailableChars = 3;

@@ -82,11 +82,9 @@ public class BTN_MonsterLockManager : MonoBehaviour {
 		}
 		else
 		{
-			// testString still holds the last child name scanned in Awake, so this check is the
-			// same for every sprite.
 			foreach(UISprite ss in iconSprites)
 			{
-				if(testString.StartsWith("icon"))
+				if(ss.name.StartsWith("icon"))
 				{
 					ss.color = Color.red;
 					boarderRect.color = Color.red;

@@ -280,10 +280,12 @@ public class CameraMobileManager : MonoBehaviour
 	
 	void stopMobileCamera()
 	{
-		// Guards Stop, since MobileCamera is only created when a device was found.
+		// Guards Stop, since MobileCamera is only created when a device was found. A stopped camera
+		// is never played again: a new texture is made for the next one.
 		if(cameraIsCapturing)
 		{
 			MobileCamera.Stop();
+			Destroy(MobileCamera);
 			cameraIsCapturing = false;
 		}
 	}
@@ -297,12 +299,11 @@ public class CameraMobileManager : MonoBehaviour
 			
 			if(isFrontCam)
 			{
-				stopMobileCamera();
-				
 				foreach(WebCamDevice wd in devices)
 				{
 					if(!wd.isFrontFacing)
 					{
+						stopMobileCamera();
 						curMobileCamera = wd;
 						
 				        MobileCamera = new WebCamTexture(curMobileCamera.name);
@@ -323,12 +324,11 @@ public class CameraMobileManager : MonoBehaviour
 			}
 			else
 			{
-				stopMobileCamera();
-				
 				foreach(WebCamDevice wd in devices)
 				{
 					if(wd.isFrontFacing)
 					{
+						stopMobileCamera();
 						curMobileCamera = wd;
 						
 				        MobileCamera = new WebCamTexture(curMobileCamera.name);
@@ -414,6 +414,7 @@ public class CameraMobileManager : MonoBehaviour
 			FinalRenderObj.GetComponent<Renderer>().material.mainTexture = screenShot;
 			
 			
+			if(socialClass.TextureSource != null) Destroy(socialClass.TextureSource);
 			socialClass.TextureSource = screenShot;
 			
 			showSharingOpt(true);

@@ -5,10 +5,13 @@ public class CameraReflex : MonoBehaviour
 {
 
 	OLDTVTube _oldtvtube;
+	WebCamTexture webcamTexture;
 
 	// Use this for initialization
 	void Start () {
 		_oldtvtube = GetComponent<OLDTVTube>();
+		// Without a camera there is no reflection to show.
+		if (WebCamTexture.devices.Length == 0) return;
 		// The first listed device is the fallback when no camera reports itself as front-facing.
 		string cameraName = WebCamTexture.devices[0].name;
 		foreach(WebCamDevice device in WebCamTexture.devices)
@@ -21,8 +24,12 @@ public class CameraReflex : MonoBehaviour
 		}
 		Debug.Log("Using " + cameraName + " as webcam");
 
-		WebCamTexture webcamTexture = new WebCamTexture(cameraName);
+		webcamTexture = new WebCamTexture(cameraName);
 		_oldtvtube.reflex = webcamTexture;
 		webcamTexture.Play();
+	}
+
+	void OnDestroy () {
+		if (webcamTexture != null) webcamTexture.Stop();
 	}
 }

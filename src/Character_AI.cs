@@ -158,6 +158,7 @@ public abstract class Character_AI : MonoBehaviour {
 		if(charType == _thisCharType)
 		{
 			StopAllCoroutines();
+			CancelInvoke();
 		}
 	}
 	
@@ -619,10 +620,7 @@ public abstract class Character_AI : MonoBehaviour {
 						
 						char_IsInAttackMode = true;
 						
-						// StopCoroutine is passed a new iterator, which does not match the running
-						// instance, so the loop is actually stopped by char_IsInAttackMode
-						// becoming true.
-						StopCoroutine(doNextmove());
+						StopCoroutine("doNextmove");
 						
 						ScaryEvents.OnCharacterAttack_FromSideRoom_Func(charType);
 						ScaryEvents.OnCharIsShownNearby_Func(_currentRoom, charType);
@@ -634,7 +632,7 @@ public abstract class Character_AI : MonoBehaviour {
 
 				else
 				{
-					StopCoroutine(doNextmove());
+					StopCoroutine("doNextmove");
 					moveAwayAndReset();
 				}
 			}
@@ -673,7 +671,7 @@ public abstract class Character_AI : MonoBehaviour {
 
 				char_IsInAttackMode = true;
 				
-				StopCoroutine(doNextmove());
+				StopCoroutine("doNextmove");
 				
 				ScaryEvents.OnCharacterAttack_AppearHallway_Func(charType);
 				ScaryEvents.On_AudioAI_DataFunc("Char_AI", charType.ToString(), "hall_att", Time.time);
@@ -682,7 +680,7 @@ public abstract class Character_AI : MonoBehaviour {
 		}
 		else
 		{
-			StopCoroutine(doNextmove());
+			StopCoroutine("doNextmove");
 			moveAwayAndReset();
 		} 
 	}
@@ -736,7 +734,7 @@ public abstract class Character_AI : MonoBehaviour {
 		if(!GameControl_Manager.PlayerISGoingTo_Die && !GameControl_Manager.NightISFinished)
 		{
 			IS_STARTED = true;
-			StartCoroutine(doNextmove ());
+			StartCoroutine("doNextmove");
 		}
 	}
 	

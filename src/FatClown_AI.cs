@@ -24,8 +24,6 @@ public class FatClown_AI : Character_AI
 
 		lastTimeSeenDelta = Time.time - lastTimeSeen;
 
-		lastTimeSeen = Time.time;
-
 		SceneManager.FatClown_sc = nextRoom;
 		
 		//check for has been detected

@@ -2834,15 +2834,14 @@ public class GameControl_Manager : MonoBehaviour
 
     /// <summary>
     /// Stopping also needs the fountain and the hallway red light off. Closing the tablet therefore
-    /// keeps the drain running while either is on. The drain loop ends on its next tick once
-    /// Using_Energy is false.
+    /// keeps the drain running while either is on. Stopping ends the drain loop at once.
     /// </summary>
     void ScaryEvents_OnUsingEnergy(bool value)
     {
         if(value && !Using_Energy)
         {
 			Using_Energy = true;
-			StartCoroutine(useEnergy());
+			StartCoroutine("useEnergy");
         }else if(!value && Using_Energy && !IsFountainOn && !HallwayRedLight_on) {
             Using_Energy = false;
 
@@ -2863,8 +2862,8 @@ public class GameControl_Manager : MonoBehaviour
 
     /// <summary>
     /// Extra drain while the temperature is out of range: one 1/20 step every
-    /// Thermo_EnergyIncreaseRatioSec seconds on top of normal use. The loop ends on its next pass
-    /// after isEnergyIncreased is cleared. It does not set Is_EnergyEpmty.
+    /// Thermo_EnergyIncreaseRatioSec seconds on top of normal use. increaseBatteryUsage(false) ends
+    /// the loop at once. It does not set Is_EnergyEpmty.
     /// </summary>
     IEnumerator increaseEnergyUsage()
     {
@@ -3626,14 +3625,14 @@ public class GameControl_Manager : MonoBehaviour
             isEnergyIncreased = increase;
             energyTwColor.enabled = true;
             Thermo_EnergyIncreaseRatioSec = CUR_NIGHT_CHALL.Thermo_EnergyIncreaseRatioSec;
-            StartCoroutine(increaseEnergyUsage());
+            StartCoroutine("increaseEnergyUsage");
         }
         else if (!increase &&  isEnergyIncreased)
         {
             isEnergyIncreased = increase;
             energyTwColor.enabled = false;
             energyIndicator.color = energyStartColor;
-            StopCoroutine(increaseEnergyUsage());
+            StopCoroutine("increaseEnergyUsage");
             Thermo_EnergyIncreaseRatioSec = 1f;
         }
     }
@@ -3673,9 +3672,9 @@ public class GameControl_Manager : MonoBehaviour
     }
 
     /// <summary>
-    /// Resumes a finished night: clears attackers, resets each challenge, tops energy up to 0.234
-    /// if it is under 0.2, sets steam to 250 and temperature to 15. It then restarts the clock and
-    /// GameUpdate, which StopAllCoroutines halted.
+    /// Resumes a finished night: clears attackers and their nearby and hiding timers, resets each
+    /// challenge, tops energy up to 0.234 if it is under 0.2, sets steam to 250 and temperature to
+    /// 15. It then restarts the clock and GameUpdate, which StopAllCoroutines halted.
     /// </summary>
     void continueGame()
     {
@@ -3691,6 +3690,7 @@ public class GameControl_Manager : MonoBehaviour
 		ScaryEvents.OnCharacterAttack_StopAppearHallway_Func(HallwayAttack_Character);
 		HallwayAttack_Character = CharType.EMPTY;
 		ScaryEvents.OnCharacterAttack_AppearHallway_Func(CharType.EMPTY);
+		resetValuesLocal();
 
         // add energy when continue
         if (energyLeft < 0.2f)

@@ -189,6 +189,7 @@ public class Game_AudioManager : MonoBehaviour
     float curGeneticClipOffset = 0.4f;
 
     bool playGeneric = false;
+    IEnumerator genericSoundDelay;
     AudioClip curGenericClip;
 
     #endregion
@@ -739,12 +740,12 @@ public class Game_AudioManager : MonoBehaviour
     {
         if (!bgTenseISPlaying)
         {
-            StartCoroutine(BG_repeatAudio());
+            StartCoroutine("BG_repeatAudio");
             bgTenseISPlaying = true;
         }
         else
         {
-            StopCoroutine(BG_repeatAudio());
+            StopCoroutine("BG_repeatAudio");
             bgTenseISPlaying = false;
 
         }
@@ -1018,9 +1019,9 @@ public class Game_AudioManager : MonoBehaviour
         {
             case WALK_TYPE.HEAVY_1:
                 CharA.clip = WalkNorm_1;
-                curWalkClipLength = CharA.clip.length + curWalkClipOffset;
-                // The heavy steps reuse the normal clips at a lower pitch. resetWalkAudioValues
-                // sets the pitch back to 1.
+                curWalkClipLength = CharA.clip.length / 0.65f + curWalkClipOffset;
+                // The heavy steps reuse the normal clips at a lower pitch, so they last longer.
+                // resetWalkAudioValues sets the pitch back to 1.
                 CharA.pitch = 0.65f;
                 CharA.Play();
                 Invoke("resetWalkAudioValues", curWalkClipLength);
@@ -1028,7 +1029,7 @@ public class Game_AudioManager : MonoBehaviour
                 break;
             case WALK_TYPE.HEAVY_2:
                 CharA.clip = WalkNorm_2;
-                curWalkClipLength = CharA.clip.length + curWalkClipOffset;
+                curWalkClipLength = CharA.clip.length / 0.65f + curWalkClipOffset;
                 CharA.pitch = 0.65f;
                 CharA.Play();
                 Invoke("resetWalkAudioValues", curWalkClipLength);
@@ -1098,6 +1099,9 @@ public class Game_AudioManager : MonoBehaviour
     /// </summary>
     void resetWalkAudioValues()
     {
+        // Also called early, when the walker is seen on camera; its pending call must not cut the
+        // next walk.
+        CancelInvoke("resetWalkAudioValues");
         CharA.Stop();
         CharA.pitch = 1.0f;
         AUDIO_CH_WALK_ON = CharType.EMPTY;
@@ -1252,16 +1256,17 @@ public class Game_AudioManager : MonoBehaviour
         playGeneric = true;
 
         Debug.Log("playing audio " + _delay2 + curGenericClip.name);
-        StartCoroutine(playGenericSoundDelay(_delay2, curGenericClip));
+        StartCoroutine(genericSoundDelay = playGenericSoundDelay(_delay2, curGenericClip));
     }
 
 
     /// <summary>
-    /// Shared release for taunts and radio. It stops CharB, drops all armed taunts and turns off
-    /// the radio glow if it was on.
+    /// Shared release for taunts and radio. It stops CharB, drops all armed taunts, including one
+    /// still waiting for its delay, and turns off the radio glow if it was on.
     /// </summary>
     void resetCharSpecialAudioValues()
     {
+        if (genericSoundDelay != null) StopCoroutine(genericSoundDelay);
         CharB.Stop();
         CharB.pitch = 1.0f;
         fatAudioAI = C_Audio_AI.None;
@@ -1634,10 +1639,11 @@ public class Game_AudioManager : MonoBehaviour
         while (!GameControl_Manager.NightISFinished)
         {
             //fat
-            if (fatAudioAI != C_Audio_AI.None && !Audio_AI_isPlaying && fatAudioAI == C_Audio_AI.Fat_DoWaitAudio)
+            if (fatAudioAI != C_Audio_AI.None && !Audio_AI_isPlaying && !waitForRadio && fatAudioAI == C_Audio_AI.Fat_DoWaitAudio)
             {
-                // Audio_AI_isPlaying works as a lock so only one taunt or radio owns CharB. Within
-                // one tick, fat is checked first, then girl, then skinny.
+                // Audio_AI_isPlaying works as a lock so only one taunt or radio owns CharB, and an
+                // armed radio keeps taunts waiting. Within one tick, fat is checked first, then
+                // girl, then skinny.
                 Audio_AI_isPlaying = true;
                 timeToPlayMin = 10.1f;
 
@@ -1660,7 +1666,7 @@ public class Game_AudioManager : MonoBehaviour
             }
 
             //girl
-            if (girlAudioAI != C_Audio_AI.None && !Audio_AI_isPlaying && girlAudioAI == C_Audio_AI.Girl_DoWaitAudio)
+            if (girlAudioAI != C_Audio_AI.None && !Audio_AI_isPlaying && !waitForRadio && girlAudioAI == C_Audio_AI.Girl_DoWaitAudio)
             {
                 Audio_AI_isPlaying = true;
                 timeToPlayMin = 10.1f;
@@ -1681,7 +1687,7 @@ public class Game_AudioManager : MonoBehaviour
             }
 
             //skinny
-            if (skinnyAudioAI != C_Audio_AI.None && !Audio_AI_isPlaying && skinnyAudioAI == C_Audio_AI.Skinny_DoWaitAudio)
+            if (skinnyAudioAI != C_Audio_AI.None && !Audio_AI_isPlaying && !waitForRadio && skinnyAudioAI == C_Audio_AI.Skinny_DoWaitAudio)
             {
                 Audio_AI_isPlaying = true;
                 timeToPlayMin = 10.1f;

@@ -23,8 +23,6 @@ public class GirlClown_AI : Character_AI
 			lastTimeSeen = Time.time;
 		
 		lastTimeSeenDelta = Time.time - lastTimeSeen;
-		
-		lastTimeSeen = Time.time;
 
 		SceneManager.GirlClown_sc = nextRoom;
 		

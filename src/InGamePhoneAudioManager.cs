@@ -98,8 +98,9 @@ public class InGamePhoneAudioManager : MonoBehaviour
       audioSource.Stop();
       playing = false;
 
-      // Skipping still raises the end event, so listeners see the same ending as a finished
-      // message.
+      // Skipping still raises the end event, once, so listeners see the same ending as a
+      // finished message.
+      CancelInvoke("detectAudioClipEnded");
       Invoke("detectAudioClipEnded",0.5f);
     }
 
@@ -119,6 +120,7 @@ public class InGamePhoneAudioManager : MonoBehaviour
   }
   private void detectAudioClipEnded()
   {
+    playing = false;
     if (!ArcadeManager.ARCADE_MODE_IS_ON)
     {
       ScaryEvents.On_GlowTape_Func(false);

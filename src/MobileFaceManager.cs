@@ -20,9 +20,11 @@ public class MobileFaceManager : MonoBehaviour {
 
 	/// <summary>
 	/// Only the first front-facing device is opened and started; with no front camera, or no
-	/// cameras at all, nothing is set and no texture is created.
+	/// cameras at all, nothing is set and no texture is created. A camera started by an earlier
+	/// call is stopped first.
 	/// </summary>
 	public void takeFaceShot () {
+		if (MobileCamera != null) MobileCamera.Stop ();
 		devices = WebCamTexture.devices;
 		amountOfCam = devices.Length;
 		if (amountOfCam > 0) {
@@ -41,6 +43,8 @@ public class MobileFaceManager : MonoBehaviour {
 		}
 	}
 
-
+	void OnDestroy () {
+		if (MobileCamera != null) MobileCamera.Stop ();
+	}
 
 }

@@ -71,7 +71,7 @@ public class Scene : MonoBehaviour {
 			RightSide = _transform.localPosition.x + half + Mathf.Abs(X);
 		} else if (X > 0 ) {
 			LeftSide = _transform.localPosition.x - half - Mathf.Abs(X);
-			RightSide = _transform.localPosition.x + half + Mathf.Abs(X);
+			RightSide = _transform.localPosition.x + half - Mathf.Abs(X);
 		}
 	}
 }

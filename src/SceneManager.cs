@@ -344,7 +344,8 @@ public class SceneManager : MonoBehaviour
 			}else if (!value && sceneSprite.enabled){
 				
 				showSceneCharacter_SceneStart(true);
-				sceneSprite.color = new Color(1f, 1f, 1f, 1f);
+				// A damaged camera keeps its grey look.
+				sceneSprite.color = _isWorking ? new Color(1f, 1f, 1f, 1f) : new Color(0.85f, 0.85f, 0.85f, 1f);
 				TurnOnSceneFX(true);
 				ScaryEvents.OnNoiseAmountChange_Func(0f);
 			}		

@@ -308,7 +308,7 @@ public class SceneManagerSca : MonoBehaviour {
 				ScaryEvents.OnNoiseAmountChange_Func(0.54f);
 			} else if (value == false && sceneSprite.enabled == true) {
 				showSceneCharacter_SceneStart (true);
-				sceneSprite.color = new Color (1, 1, 1, 1);
+				sceneSprite.color = _isWorking ? new Color (1, 1, 1, 1) : new Color (0.85f, 0.85f, 0.85f, 1);
 				TurnOnSceneFX (true);
 				ScaryEvents.OnNoiseAmountChange_Func(0f);
 			}

@@ -6,6 +6,8 @@ public class ScreenShotManager : MonoBehaviour
     private bool takeHiResShot;
 
     private bool screenShotBTNTouched;
+    // The last capture shown on obj, destroyed when the next one replaces it.
+    private Texture2D lastShot;
 
     public GameObject PropObj;
 
@@ -55,6 +57,8 @@ public class ScreenShotManager : MonoBehaviour
       camera.targetTexture = null;
       RenderTexture.active = null;
       Destroy(rt);
+      if (lastShot != null) Destroy(lastShot);
+      lastShot = screenShot;
       obj.renderer.material.mainTexture = screenShot;
       takeHiResShot = false;
       screenShotBTNTouched = false;

@@ -74,7 +74,8 @@ public class Security_MonitorManager : TouchManagerLogic {
 	}
 
 	
-	void OnDisable(){
+	// Start subscribes once, so the handlers stay until the object is destroyed.
+	void OnDestroy(){
 	
 		ScaryEvents.OnMonitor_Screen_ON 		-= setMonitorON_screen;
 		ScaryEvents.OnMonitor_Screen_OFF 		-= setMonitorOFF_screen;
@@ -102,6 +103,7 @@ public class Security_MonitorManager : TouchManagerLogic {
 				if(_spr.name == _toTweenSpriteRendererName){
 					doScreenNoiseFX(false);
 					TweenToSpriteR = _spr; 
+					break;
 				}
 				else {
 					doScreenNoiseFX(true);

@@ -23,8 +23,6 @@ public class SkinnyClown_AI : Character_AI
 			lastTimeSeen = Time.time;
 		
 		lastTimeSeenDelta = Time.time - lastTimeSeen;
-		
-		lastTimeSeen = Time.time;
 
 		SceneManager.SkinnyClown_sc = nextRoom;
 		

@@ -79,9 +79,7 @@ public class Social_ScaryManager : MonoBehaviour {
 		SA_Singleton<SPFacebook>.instance.OnAuthCompleteAction += OnAuth_f;
 		SA_Singleton<SPFacebook>.instance.OnPostingCompleteAction += OnPost_f;
 		
-		if(HasConnection()){
-			SA_Singleton<SPFacebook>.instance.Init();
-		}
+		StartCoroutine(initFacebookWhenOnline());
 		
 		
 		
@@ -100,6 +98,16 @@ public class Social_ScaryManager : MonoBehaviour {
 		
 	}
 	
+	
+	// The connection check runs on a thread of its own, so a slow network does not hold up the scene.
+	private IEnumerator initFacebookWhenOnline(){
+		int online = -1;
+		new System.Threading.Thread(() => online = HasConnection() ? 1 : 0) { IsBackground = true }.Start();
+		while(online < 0) yield return null;
+		if(online == 1){
+			SA_Singleton<SPFacebook>.instance.Init();
+		}
+	}
 	
 	private void Start(){
 		Invoke("updateLogInIcons", 3f);
@@ -127,6 +135,17 @@ public class Social_ScaryManager : MonoBehaviour {
 	private void OnDisable(){
 		ScaryEvents.On_StoreDataLinks -= ScaryEvents_On_StoreDataLinks;
 	
+	}
+	
+	// The social singletons outlive the scene, so this manager's handlers leave with it.
+	private void OnDestroy(){
+		SA_Singleton<SPFacebook>.instance.OnInitCompleteAction -= OnInit_f;
+		SA_Singleton<SPFacebook>.instance.OnFocusChangedAction -= OnFocusChanged_f;
+		SA_Singleton<SPFacebook>.instance.OnAuthCompleteAction -= OnAuth_f;
+		SA_Singleton<SPFacebook>.instance.OnPostingCompleteAction -= OnPost_f;
+		SA_Singleton<AndroidTwitterManager>.instance.OnTwitterInitedAction -= OnTwitterInitedAction;
+		SA_Singleton<AndroidTwitterManager>.instance.OnPostingCompleteAction -= OnPostingCompleteAction;
+		SA_Singleton<AndroidTwitterManager>.instance.OnAuthCompleteAction -= OnAuthCompleteAction;
 	}
 	
 	private void ScaryEvents_On_StoreDataLinks(object TopObject){

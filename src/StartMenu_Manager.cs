@@ -394,7 +394,7 @@ public class StartMenu_Manager : MonoBehaviour {
 		// The wait used by loopMusic is derived here: a 60 second clip gives a 64 second cycle.
 		// Requires an AudioSource with a clip on this object.
 		_musicLength	=	_audioSource.clip.length+soundOffSet;
-		StartCoroutine(loopMusic());
+		StartCoroutine("loopMusic");
 		
 		// The menu is marked started here as well as by finishBlackScreen, so input guards pass
 		// even if the black screen never calls back.
@@ -577,6 +577,13 @@ public class StartMenu_Manager : MonoBehaviour {
 					
 				}
 				
+				// As in the free menu, the not-available panel's OK button closes it.
+				if(!canPlayArcade && Arcade_NotAvailable)
+				{
+					EventDelegate closeArcadeError			=	new EventDelegate(this,"arcadeModeSelect");
+					closeArcadeError.parameters[0].value	=	"arcade_close";
+					EventDelegate.Set(Arcade_NotAvailable.transform.FindChild("OK_btn").GetComponent<UIButton>().onClick,closeArcadeError);
+				}
 				
 				ScaryEvents.On_ChangeLanguageFunc	( langStr_addOn );
 				
@@ -1545,8 +1552,6 @@ public class StartMenu_Manager : MonoBehaviour {
 			imageUnlockClown.gameObject.SetActive(false);
 		}
 		
-		// StopCoroutine with a string only stops coroutines started with the string overload;
-		// loopMusic is started by reference in Start, so this call does not stop that loop.
 		StopCoroutine("loopMusic");
 		
 		MenuFX.gameObject.SetActive(false);

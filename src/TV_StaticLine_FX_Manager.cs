@@ -36,7 +36,8 @@ public class TV_StaticLine_FX_Manager : MonoBehaviour {
 	}
 	
 	
-	void OnDisable(){
+	// Start subscribes once, so the handlers stay until the object is destroyed.
+	void OnDestroy(){
 		
 		ScaryEvents.OnMonitor_Screen_ON 		-= setMonitorON_screen;
 		ScaryEvents.OnMonitor_Screen_OFF 		-= setMonitorOFF_screen;

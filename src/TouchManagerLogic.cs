@@ -90,7 +90,7 @@ public class TouchManagerLogic : MonoBehaviour {
                             OnTouch3DBeginRay();
                         }
                     }
-                    else if (Input.GetTouch(i).phase == TouchPhase.Ended)
+                    else if (Input.GetTouch(i).phase == TouchPhase.Ended || Input.GetTouch(i).phase == TouchPhase.Canceled)
                     {
 
                         CheckGUI(TouchPhase.Ended, Input.GetTouch(i).position, GUI_TextureTouch);

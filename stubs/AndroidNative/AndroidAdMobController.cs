@@ -57,6 +57,15 @@ public class AndroidAdMobController : SA_Singleton<AndroidAdMobController>
 		list.Add(handler);
 	}
 
+	public void removeEventListener(string eventName, Action handler)
+	{
+		List<Action> list;
+		if (m_Listeners.TryGetValue(eventName, out list))
+		{
+			list.Remove(handler);
+		}
+	}
+
 	public void StartInterstitialAd()
 	{
 		Debug.Log("[Ads] AdMob interstitial request, show when loaded (unit " + m_InterstitialsUnitId + "): no ad loaded");

@@ -300,10 +300,8 @@ public static partial class Scenes
 		Build.Add<UISprite>(go);
 		BTN_MonsterLockManager lockMgr = Build.Add<BTN_MonsterLockManager>(go);
 		Build.Add<UIButton>(go).onClick.Add(Build.Call(lockMgr, "SendOut_CurrentIconName", go));
-		// The border comes first: the button tints its icons red on nights without the lock only
-		// when the last child it scans is an icon.
-		Build.Sprite("Sprite", go.transform);
 		for (int i = 1; i <= 3; i++) Build.Sprite("icon_" + i, go.transform, "icon_" + i).enabled = i == 1;
+		Build.Sprite("Sprite", go.transform);
 		return go;
 	}
 

@@ -96,6 +96,8 @@ public class LosingTests
 			Clown(who).SendMessage("doAttack");
 			if (kind == "girl-hallway") Clown(who).SendMessage("doHallwayAttack");
 		}
+		// The tiles are scrambled now, not at a random time that may come after the tablet has used up the energy.
+		if (kind == "tile") ScaryEvents.OnDoMisPlaceTilePuzzle_Func();
 		Play.Do("tap Tablet_Btn", "wait 0.5", "tap MainFloorTablet/" + room);
 		string clown = room + "/char/" + (kind == "pillar" ? "monster" : kind.StartsWith("girl") ? "girl" : kind == "skinny" || kind == "tile" ? "skinny" : "fat");
 		GameObject sprite = Gcm().AllSceneHolder.transform.Find(clown).gameObject;
@@ -250,6 +252,41 @@ public class LosingTests
 		Assert.False(Shown("retry_btn") || Shown("continue_btn") || Shown("Social"));
 		Play.Do("tap fullGameBtn");
 		Assert.Contains("[OpenURL] " + PlayerPrefs.GetString("fullGameLink"), Log());
+		NoErrors();
+	}
+
+	/// <summary>A clown is put in room 4 and rolls its hallway attack with the given aggression.</summary>
+	static void HallwayAttack(CharType who)
+	{
+		NightsChallengeSetup table = GameControl_Manager.CUR_NIGHT_CHALL;
+		if (who == CharType.GIRL_CLOWN) { table.GirlAggression = 100; table.GirlChances = new[] { 0, 100, 0, 100 }; SceneManager.GirlClown_sc = "room_04"; }
+		else { table.SkinnyAggression = 100; SceneManager.SkinnyClown_sc = "room_04"; }
+		ScaryEvents.OnCharacterMoved_Func();
+		Clown(who).CharInit();
+		Clown(who).SendMessage("doAttack");
+		Clown(who).SendMessage("doHallwayAttack");
+		Assert.Equal(who, GameControl_Manager.HallwayAttack_Character);
+	}
+
+	[Fact]
+	public void AClownNearAtDawnLeavesNoTimeBehindForTheBonusHoursFirstAttacker()
+	{
+		using (new Net(true))
+		{
+			FromMenu(Store_Zalvomex.NookDemo, 1, false);
+			ShortNight();
+			WaitFor(() => Play.Look().Contains("ClockLabel: 6 AM"), 25f);
+			HallwayAttack(CharType.GIRL_CLOWN);
+			WaitFor(() => Shown("GameOverBlack/Social/twitter"), 10f);
+			Play.Do("wait 5", "tap twitter", "wait 0.2", "tap twitter", "wait 0.2");
+			Assert.False(GameControl_Manager.NightISFinished);
+			Gcm().GameHourToSecRatio = 5000f;
+			HallwayAttack(CharType.SKINNY_CLOWN);
+			Play.Do("wait " + (GameControl_Manager.CUR_NIGHT_CHALL.CharThreshold - 1));
+			Assert.False(GameControl_Manager.PlayerISGoingTo_Die);
+			Play.Do("wait 2");
+			Assert.True(GameControl_Manager.PlayerISGoingTo_Die);
+		}
 		NoErrors();
 	}
 

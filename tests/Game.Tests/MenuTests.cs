@@ -247,6 +247,20 @@ public class MenuTests
 	}
 
 	[Fact]
+	public void TheMenuOpensAtOnceOnASlowNetworkAndSetsUpFacebookWhenItAnswers()
+	{
+		using (new Net(true, 3000))
+		{
+			System.Diagnostics.Stopwatch clock = System.Diagnostics.Stopwatch.StartNew();
+			StartMenu(Store_Zalvomex.GoogleFull);
+			Assert.True(clock.ElapsedMilliseconds < 1500, "the menu took " + clock.ElapsedMilliseconds + " ms to open");
+			Assert.DoesNotContain("Facebook initialised", Play.Log.ToString());
+			while (!Play.Log.ToString().Contains("Facebook initialised") && clock.ElapsedMilliseconds < 10000) Play.Do("wait 0.1");
+			Assert.Contains("[Social] Facebook initialised", Play.Log.ToString());
+		}
+	}
+
+	[Fact]
 	public void FailCountersAreKeptUnlessANewGameStarts()
 	{
 		Engine.Reset();

@@ -104,6 +104,55 @@ public class NightTests
 	}
 
 	[Theory]
+	[InlineData(false)]
+	[InlineData(true)]
+	public void ThePhoneCallEndsOnceWhetherSkippedOrNotAndTakesItsSkipButtonAlong(bool skip)
+	{
+		StartNight(1, DiffGame.Normal);
+		int ended = 0;
+		ScaryEvents.GameEvent count = () => ended++;
+		ScaryEvents.On_PhoneMEnded += count;
+		Play.Do("wait 8");
+		if (skip) Play.Do("tap SkipMessage_BTN");
+		Play.Do("wait 40");
+		ScaryEvents.On_PhoneMEnded -= count;
+		Assert.Equal(1, ended);
+		Assert.Null(GameObject.Find("SkipMessage_BTN"));
+	}
+
+	[Fact]
+	public void AfterAHeartbeatOneTensionLoopPlaysOn()
+	{
+		StartNight(1, DiffGame.Normal);
+		AudioSource bg = GameObject.Find("Game_AudioManager/Game_BGAudio").GetComponent<AudioSource>();
+		Play.Do("wait 5.5");
+		GameObject.Find("Game_AudioManager").SendMessage("playHeartBeat");
+		for (int i = 0; i < 40 && bg.clip.name == "HeartBeatBG"; i++) Play.Do("wait 1");
+		Assert.Equal("LongTen01", bg.clip.name);
+		// The clip is 40 s long and a loop waits longer than that before its next round, so it
+		// only starts again if a second loop runs.
+		float last = bg.time;
+		for (int i = 0; i < 40; i++)
+		{
+			Play.Do("wait 1");
+			Assert.True(bg.time >= last, "the tension clip started again after " + i + " s");
+			last = bg.time;
+		}
+	}
+
+	[Fact]
+	public void TheLastArcadeNightTakesTheLastBandsValues()
+	{
+		Play.Start("transition");
+		PlayerPrefs.SetInt("arcade_night", 99);
+		ArcadeManager table = new GameObject("table").AddComponent<ArcadeManager>();
+		table.SetArcadeNightValues();
+		Assert.Equal(99, table.NightNumber);
+		Assert.Equal(85f, table.HourToSec);
+		Assert.Equal(35.55f, table.PZ_ChangeSMin);
+	}
+
+	[Theory]
 	[InlineData(7, Store_Zalvomex.GoogleFull, LanguageScary.en, false, "Night Of Hell")]
 	[InlineData(2, Store_Zalvomex.GoogleFull, LanguageScary.spa, false, "Segunda noche")]
 	[InlineData(5, Store_Zalvomex.GoogleDemo, LanguageScary.en, false, "Night One")]
@@ -403,6 +452,56 @@ public class NightTests
 			Assert.NotEqual(CharType.GIRL_CLOWN, GameControl_Manager.HallwayAttack_Character);
 		}
 		NoErrors();
+	}
+
+	/// <summary>Night 1 with the tiles off and the girl moving every five seconds, always to a safe room, her move loop started.</summary>
+	static Character_AI MovingGirl()
+	{
+		GameControl_Manager gcm = StartNight(1, DiffGame.Normal);
+		NightsChallengeSetup table = GameControl_Manager.CUR_NIGHT_CHALL;
+		table.Puzzle_4Tiles_Chal = false;
+		table.GirlAggression = 0;
+		table.GirlChances = new[] { 0, 100, 0, 100 };
+		table.Girl_MoveSMin = table.Girl_MoveSMax = 5f;
+		SkipCall();
+		Character_AI girl = Clown(gcm, CharType.GIRL_CLOWN);
+		girl.CharInit();
+		girl.StartCharCoroutine();
+		return girl;
+	}
+
+	[Theory]
+	[InlineData("room_02", "taken", 5, 6)]
+	[InlineData("room_04", "rolled", 4, 5)]
+	[InlineData("room_02", "asleep", 0, 0)]
+	public void AClownSentAwayFromAnAttackMovesOnInOneLoopAndASleepingOneNotAtAll(string from, string how, int min, int max)
+	{
+		Character_AI girl = MovingGirl();
+		SetRoom(CharType.GIRL_CLOWN, from);
+		int moves = 0;
+		ScaryEvents.CharacterEvent count = who => { if (who == CharType.GIRL_CLOWN) moves++; };
+		ScaryEvents.OnCharacterChange_NextMoveTime += count;
+		// taken: another clown holds the side slot when she would attack; rolled: her next move rolls
+		// the hallway attack and fails; asleep: her attack check is still pending.
+		if (how == "taken") GameControl_Manager.SideWayAttack_Character = CharType.SKINNY_CLOWN;
+		if (how == "asleep") ScaryEvents.OnCharacter_GoToSleep_Func(CharType.GIRL_CLOWN);
+		else girl.SendMessage("doAttack");
+		GameControl_Manager.SideWayAttack_Character = CharType.EMPTY;
+		Play.Do("wait 30");
+		ScaryEvents.OnCharacterChange_NextMoveTime -= count;
+		Assert.InRange(moves, min, max);
+		Assert.Equal(CharType.EMPTY, GameControl_Manager.SideWayAttack_Character);
+		NoErrors();
+	}
+
+	[Fact]
+	public void AClownUnseenOnCameraForTenSecondsCountsAsNotDetected()
+	{
+		MovingGirl();
+		Play.Do("wait 9");
+		Assert.DoesNotContain("char not detected", Log());
+		Play.Do("wait 12");
+		Assert.Contains("1 char not detected", Log());
 	}
 
 	[Fact]

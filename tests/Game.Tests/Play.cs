@@ -41,14 +41,16 @@ public static class Play
 	}
 }
 
-/// <summary>Points connection checks at 127.0.0.1: a server answering 200 (online) or a closed port.</summary>
+/// <summary>Points connection checks at 127.0.0.1: a server answering 200 (online), after a delay if given, or a closed port.</summary>
 public sealed class Net : IDisposable
 {
 	readonly IWebProxy m_Saved = WebRequest.DefaultWebProxy;
 	readonly TcpListener m_Server;
+	readonly int m_DelayMs;
 
-	public Net(bool online)
+	public Net(bool online, int delayMs = 0)
 	{
+		m_DelayMs = delayMs;
 		int port = 1;
 		if (online)
 		{
@@ -76,6 +78,7 @@ public sealed class Net : IDisposable
 					if (n <= 0) break;
 					head += Encoding.ASCII.GetString(buf, 0, n);
 				}
+				System.Threading.Thread.Sleep(m_DelayMs);
 				byte[] reply = Encoding.ASCII.GetBytes("HTTP/1.1 200 OK\r\nContent-Length: 2\r\nConnection: close\r\n\r\nok");
 				s.Write(reply, 0, reply.Length);
 			}
