@@ -249,6 +249,7 @@ public class MenuTests
 	[Fact]
 	public void TheMenuOpensAtOnceOnASlowNetworkAndSetsUpFacebookWhenItAnswers()
 	{
+		StartMenu(Store_Zalvomex.GoogleFull);
 		using (new Net(true, 3000))
 		{
 			System.Diagnostics.Stopwatch clock = System.Diagnostics.Stopwatch.StartNew();
