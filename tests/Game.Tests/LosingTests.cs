@@ -255,7 +255,7 @@ public class LosingTests
 		NoErrors();
 	}
 
-	/// <summary>A clown is put in room 4 and rolls its hallway attack with the given aggression.</summary>
+	/// <summary>A clown is put in room 4 and rolls its hallway attack at full aggression (the girl only ever moves on to safe rooms).</summary>
 	static void HallwayAttack(CharType who)
 	{
 		NightsChallengeSetup table = GameControl_Manager.CUR_NIGHT_CHALL;
