@@ -22,8 +22,8 @@ public static class Custome_Classes
 		_c.gameObject.transform.localScale = new Vector3(1f, 1f, 1f);
 		_c.gameObject.transform.position = new Vector3(0f, 0f, _c.gameObject.transform.position.z);
 		
-		float meshWidth = Mathf.Abs ( (_c.bounds.min - _c.bounds.extents).x );
-		float meshHeight = Mathf.Abs ( (_c.bounds.min - _c.bounds.extents).y );
+		float meshWidth = _c.bounds.size.x;
+		float meshHeight = _c.bounds.size.y;
 
 		// The scale is the screen size divided by the measured mesh size, so the collider
 		// stretches to fill the view.
