@@ -117,8 +117,8 @@ public class BlackScreen_Start : MonoBehaviour
 	else
 	    curStringName = new string[]
 		{
-			Lang.LangArr [TR.NightOne],Lang.LangArr [TR.NightTwo],Lang.LangArr [TR.NightThree],Lang.LangArr [TR.NightFour],
-			Lang.LangArr [TR.Night_5],Lang.LangArr [TR.Night_6],Lang.LangArr [TR.Night_7]
+			Lang.LangArr [TR.N1],Lang.LangArr [TR.N2],Lang.LangArr [TR.N3],Lang.LangArr [TR.N4],
+			Lang.LangArr [TR.N5],Lang.LangArr [TR.N6],Lang.LangArr [TR.N7]
 		};
 	
         curNightNumT = LangNightL.GetComponent<TweenAlpha>();

@@ -46,7 +46,7 @@ public class InGamePhoneAudioManager : MonoBehaviour
      {
       // Get path according to night 
 
-       phonePath = LangManager.LangArr[TR.PhoneMessage];
+       phonePath = LangManager.LangArr[TR.Audio_Path];
 
        currentNight = GameControl_Manager.Current_Night;
        currentNight--;

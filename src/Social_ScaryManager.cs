@@ -225,9 +225,9 @@ public class Social_ScaryManager : MonoBehaviour {
 			isSelfie = false;
 			postToUnlockNight7 = true;
 			
-			string _name = curStoreData[DATA_S.pLink];
+			string _name = curStoreData[DATA_S.LinkFreeVersion];
 			
-			SPFacebook.instance.Post(string.Empty, _name, curStoreData[DATA_S.pName], curStoreData[DATA_S.pCaption], curStoreData[DATA_S.pDescrip], curStoreData[DATA_S.pLinkImage], string.Empty, string.Empty, string.Empty);
+			SPFacebook.instance.Post(string.Empty, _name, curStoreData[DATA_S.F_LinkName], curStoreData[DATA_S.F_LinkCaption], curStoreData[DATA_S.F_LinkDescription], curStoreData[DATA_S.F_LinkPic], string.Empty, string.Empty, string.Empty);
 			
 			
 		}
@@ -257,7 +257,7 @@ public class Social_ScaryManager : MonoBehaviour {
 			
 			isSelfie = true;
 			
-			string _msg = curStoreData[DATA_S.pCaption] + " " + curStoreData[DATA_S.pLink];
+			string _msg = curStoreData[DATA_S.F_LinkCaption] + " " + curStoreData[DATA_S.LinkFreeVersion];
 			
 			SPFacebook.instance.PostImage(_msg, TextureSource);
 		}
@@ -351,7 +351,7 @@ public class Social_ScaryManager : MonoBehaviour {
 		
 		yield return new WaitForEndOfFrame();
 		
-		TextureSource = Resources.Load(curStoreData[DATA_S.LittleImage]) as Texture2D;
+		TextureSource = Resources.Load(curStoreData[DATA_S.Twi_pathPic]) as Texture2D;
 		
 		if(TextureSource != null){
 			
@@ -363,7 +363,7 @@ public class Social_ScaryManager : MonoBehaviour {
 			
 			texFinal.Apply();	
 			
-			SA_Singleton<AndroidTwitterManager>.instance.Post(curStoreData[DATA_S.tCaption] + " " + curStoreData[DATA_S.tLink], texFinal);
+			SA_Singleton<AndroidTwitterManager>.instance.Post(curStoreData[DATA_S.Twi_Title] + " " + curStoreData[DATA_S.LinkFreeVersion], texFinal);
 			
 			Destroy(texFinal);
 			
@@ -431,7 +431,7 @@ public class Social_ScaryManager : MonoBehaviour {
 	
 	
 	void TwitterShare() {
-		AndroidSocialGate.StartShareIntent(curStoreData[DATA_S.pCaption], curStoreData[DATA_S.pLink], TextureSource,"twi");
+		AndroidSocialGate.StartShareIntent(curStoreData[DATA_S.F_LinkCaption], curStoreData[DATA_S.LinkFreeVersion], TextureSource,"twi");
 	}
 	
 	
@@ -444,7 +444,7 @@ public class Social_ScaryManager : MonoBehaviour {
 	
 	void ShareMail(){
 		
-		AndroidSocialGate.SendMail("Hello Share Selfie", curStoreData[DATA_S.mDescrip], curStoreData[DATA_S.mCaption], "support@studio.example", TextureSource);
+		AndroidSocialGate.SendMail("Hello Share Selfie", curStoreData[DATA_S.Email_Body], curStoreData[DATA_S.Email_Subject], "support@studio.example", TextureSource);
 		
 	}
 	
@@ -452,7 +452,7 @@ public class Social_ScaryManager : MonoBehaviour {
 	
 	void InstaShare() {
 		
-		AndroidSocialGate.StartShareIntent(curStoreData[DATA_S.pCaption], curStoreData[DATA_S.pLink], TextureSource, "insta");
+		AndroidSocialGate.StartShareIntent(curStoreData[DATA_S.F_LinkCaption], curStoreData[DATA_S.LinkFreeVersion], TextureSource, "insta");
 		
 		
 	}
@@ -460,7 +460,7 @@ public class Social_ScaryManager : MonoBehaviour {
 	
 	void GoogleShare() {
 		
-		AndroidSocialGate.StartShareIntent(curStoreData[DATA_S.pCaption], curStoreData[DATA_S.pLink], "com.google.android.apps.plus");
+		AndroidSocialGate.StartShareIntent(curStoreData[DATA_S.F_LinkCaption], curStoreData[DATA_S.LinkFreeVersion], "com.google.android.apps.plus");
 		
 		
 	}
@@ -479,7 +479,7 @@ public class Social_ScaryManager : MonoBehaviour {
 		
 	
 	void ShareScreehshot(){
-		AndroidSocialGate.StartShareIntent(curStoreData[DATA_S.pCaption], curStoreData[DATA_S.pLink], TextureSource, string.Empty);
+		AndroidSocialGate.StartShareIntent(curStoreData[DATA_S.F_LinkCaption], curStoreData[DATA_S.LinkFreeVersion], TextureSource, string.Empty);
 	} 
 	
 	

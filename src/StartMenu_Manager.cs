@@ -377,13 +377,13 @@ public class StartMenu_Manager : MonoBehaviour {
 		
 		// The store data table must contain every DATA_S key read below; a missing key throws here
 		// or in setupStore and stops the menu from being set up.
-		savedData.SetRewardM(DataCurStoe[DATA_S.priceTilte]);
-		savedData.SetFullGameTitle(DataCurStoe[DATA_S.DesTilte]);
+		savedData.SetRewardM(DataCurStoe[DATA_S.RewardM]);
+		savedData.SetFullGameTitle(DataCurStoe[DATA_S.FullGameM]);
 		
 		
 		//other dataStuff
-		savedData.SetLinkFullGame(DataCurStoe[DATA_S.linkfullgame]);
-		savedData.Set_TestLink(DataCurStoe[DATA_S.testurl]);
+		savedData.SetLinkFullGame(DataCurStoe[DATA_S.LinkFullVersion]);
+		savedData.Set_TestLink(DataCurStoe[DATA_S.Test]);
 		
 		curLang			=	StoreType.DefaultLanguage;
 		langStr_addOn	=	curLang.ToString();
@@ -521,7 +521,7 @@ public class StartMenu_Manager : MonoBehaviour {
 		NotUnlock.SetActive(false);
 		
 		//arcadeData
-		canPlayArcade	=	bool.Parse(DataCurStoe[DATA_S.arcade_aviable]);
+		canPlayArcade	=	bool.Parse(DataCurStoe[DATA_S.ArcadeAvailable]);
 		
 		Debug.Log("canPlayArcade : "+canPlayArcade);
 		
@@ -679,7 +679,7 @@ public class StartMenu_Manager : MonoBehaviour {
 							}
 						}
 						
-						titleUnlocked_L.text	=	DataCurStoe[DATA_S.priceTilte];
+						titleUnlocked_L.text	=	DataCurStoe[DATA_S.RewardM];
 						
 						// Run after the title label is found so an already unlocked night shows
 						// the taken text instead of the price text.
@@ -908,7 +908,7 @@ public class StartMenu_Manager : MonoBehaviour {
 						}
 					}
 					
-					titleUnlocked_L.text	=	DataCurStoe[DATA_S.priceTilte];
+					titleUnlocked_L.text	=	DataCurStoe[DATA_S.RewardM];
 					
 					checkFor_UnlockNight7();
 					
@@ -988,12 +988,12 @@ public class StartMenu_Manager : MonoBehaviour {
 		if(_t.gameObject.name == "sog_btn")
 		{
 			_labelTitle	=	_t.FindChild("title").FindChild("title_label").GetComponent<UILabel>();
-			_labelTitle.text	=	DataCurStoe[DATA_S.other1_gameTitle];
+			_labelTitle.text	=	DataCurStoe[DATA_S.SOG_Title];
 
 			_storeTitle	=	_t.FindChild("Sprite").FindChild("store_label").GetComponent<UILabel>();
-			_storeTitle.text	=	DataCurStoe[DATA_S.other1_storeTitle];
+			_storeTitle.text	=	DataCurStoe[DATA_S.SOG_Offer];
 				
-			if(!bool.Parse(DataCurStoe[DATA_S.other1_showApp]) )
+			if(!bool.Parse(DataCurStoe[DATA_S.SOG_True]) )
 			{
 				_t.gameObject.SetActive(false);
 			}
@@ -1001,19 +1001,19 @@ public class StartMenu_Manager : MonoBehaviour {
 		else if(_t.gameObject.name == "kingdom_btn")
 		{
 			_labelTitle	=	_t.FindChild("title").FindChild("title_label").GetComponent<UILabel>();
-			_labelTitle.text	=	DataCurStoe[DATA_S.other3_gameTitle];
+			_labelTitle.text	=	DataCurStoe[DATA_S.K_Title];
 
 			_storeTitle	=	_t.FindChild("Sprite").FindChild("store_label").GetComponent<UILabel>();
-			_storeTitle.text	=	DataCurStoe[DATA_S.other3_storeTitle];
+			_storeTitle.text	=	DataCurStoe[DATA_S.K_Offer];
 				
-			if(!bool.Parse(DataCurStoe[DATA_S.other3_showApp]) )
+			if(!bool.Parse(DataCurStoe[DATA_S.KingdomC_True]) )
 			{
 				_t.gameObject.SetActive(false);
 			}
 		}
 		else if(_t.gameObject.name == "sina_btn")
 		{
-			if(!bool.Parse(DataCurStoe[DATA_S.other2_showApp]) )
+			if(!bool.Parse(DataCurStoe[DATA_S.Sina_True]) )
 			{
 				_t.gameObject.SetActive(false);
 			}
@@ -1123,7 +1123,7 @@ public class StartMenu_Manager : MonoBehaviour {
 		{
 			if(titleUnlocked_L!=null)
 			{
-				titleUnlocked_L.text	=	DataCurStoe[DATA_S.priceTaken];
+				titleUnlocked_L.text	=	DataCurStoe[DATA_S.RewardAfter];
 			}
 		}
 	}
@@ -1157,7 +1157,7 @@ public class StartMenu_Manager : MonoBehaviour {
 		
 			// Each link is opened only after a connection check against the store's test URL; with
 			// no connection a promoted-game tap does nothing.
-			hasConnection		=	Social_ScaryManager.CheckConnection(DataCurStoe[DATA_S.testurl]);
+			hasConnection		=	Social_ScaryManager.CheckConnection(DataCurStoe[DATA_S.Test]);
 			
 			if(hasConnection)
 			{
@@ -1169,7 +1169,7 @@ public class StartMenu_Manager : MonoBehaviour {
 					                  			1,
 					                  			"screen", "other");
 					
-					Application.OpenURL(DataCurStoe[DATA_S.other1_link]);
+					Application.OpenURL(DataCurStoe[DATA_S.SOG]);
 				}
 				else if(name == "kingdom_btn")
 				{
@@ -1179,7 +1179,7 @@ public class StartMenu_Manager : MonoBehaviour {
 					                  			1,
 					                  			"screen", "other");
 					
-					Application.OpenURL(DataCurStoe[DATA_S.other3_link]);
+					Application.OpenURL(DataCurStoe[DATA_S.KingdomC]);
 				}
 				else if(name == "sina_btn")
 				{
@@ -1189,7 +1189,7 @@ public class StartMenu_Manager : MonoBehaviour {
 					                  			1,
 					                  			"screen", "other");
 					
-					Application.OpenURL(DataCurStoe[DATA_S.other2_link]);
+					Application.OpenURL(DataCurStoe[DATA_S.Sina]);
 				}
 			}
 	}
@@ -1367,7 +1367,7 @@ public class StartMenu_Manager : MonoBehaviour {
 			return;
 		
 		//go to website to rate us
-		hasConnection		=	Social_ScaryManager.CheckConnection(DataCurStoe[DATA_S.testurl]);
+		hasConnection		=	Social_ScaryManager.CheckConnection(DataCurStoe[DATA_S.Test]);
 		
 		Debug.Log(hasConnection);
 		
@@ -1375,7 +1375,7 @@ public class StartMenu_Manager : MonoBehaviour {
 		{
 			doingUnlockingTempNow	=	true;
 			
-			Application.OpenURL(DataCurStoe[DATA_S.starLink]);
+			Application.OpenURL(DataCurStoe[DATA_S.LinkRating]);
 			
 			// Templates unlock on a 5 second timer after the rating page is opened, without any
 			// check that a rating was made. doingUnlockingTempNow blocks leaving the template
@@ -1471,7 +1471,7 @@ public class StartMenu_Manager : MonoBehaviour {
 	{
 		if(_menu_IS_STARTED && !_isDiffSettingShowing && isStoreSetUp && isExtraShowing && !photoTempShowing)
 		{
-			hasConnection		=	Social_ScaryManager.CheckConnection(DataCurStoe[DATA_S.testurl]);
+			hasConnection		=	Social_ScaryManager.CheckConnection(DataCurStoe[DATA_S.Test]);
 			
 			if(hasConnection)
 			{
@@ -1686,7 +1686,7 @@ public class StartMenu_Manager : MonoBehaviour {
 	
 	public void GetDemoOrUnlock()
 	{
-		Application.OpenURL(DataCurStoe[DATA_S.linkfullgame]);
+		Application.OpenURL(DataCurStoe[DATA_S.LinkFullVersion]);
 		
 		Analytics_ScaryM.SendEvent(	"GetFullGame",
 		                  			"linkClick",

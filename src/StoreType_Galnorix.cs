@@ -105,14 +105,14 @@ public class StoreType_Galnorix : MonoBehaviour
         if ((LangManager) && _saveData.Get_LanguageScaryGame() != LanguageScary.en)
         {
             
-            befFull=LangManager.LangArr[TR.twiBeforeFullString];
-            afterFull=LangManager.LangArr[TR.twiAfterFullString];
+            befFull=LangManager.LangArr[TR.LoginFullBefore];
+            afterFull=LangManager.LangArr[TR.LoginFullAfter];
 
-            befFree=LangManager.LangArr[TR.twiBeforeFreeString];
-            AfterFree=LangManager.LangArr[TR.twiAfterFreeString];
+            befFree=LangManager.LangArr[TR.LoginOneHourBef];
+            AfterFree=LangManager.LangArr[TR.LoginOneHourAfter];
             
 
-            buyFullGameS = LangManager.LangArr[TR.buyFullGame];
+            buyFullGameS = LangManager.LangArr[TR.EachNightDes];
 
         }
         // English always overrides with fixed texts, whether or not LangManager is set.
@@ -377,50 +377,50 @@ public class StoreType_Galnorix : MonoBehaviour
         }
 
         // Each key is added exactly once; adding one twice throws ArgumentException.
-        DataCurStoe.Add(DATA_S.link_full, link_full);
-        DataCurStoe.Add(DATA_S.link_free, link_free);
-        DataCurStoe.Add(DATA_S.link_rate, link_rate);
+        DataCurStoe.Add(DATA_S.LinkFullVersion, link_full);
+        DataCurStoe.Add(DATA_S.LinkFreeVersion, link_free);
+        DataCurStoe.Add(DATA_S.LinkRating, link_rate);
 
 
-        DataCurStoe.Add(DATA_S.f_imgLink, f_imgLink);
-        DataCurStoe.Add(DATA_S.f_linkName, f_linkName);
-        DataCurStoe.Add(DATA_S.f_linkCap, f_linkCap);
-        DataCurStoe.Add(DATA_S.f_linkDes, f_linkDes);
+        DataCurStoe.Add(DATA_S.F_LinkPic, f_imgLink);
+        DataCurStoe.Add(DATA_S.F_LinkName, f_linkName);
+        DataCurStoe.Add(DATA_S.F_LinkCaption, f_linkCap);
+        DataCurStoe.Add(DATA_S.F_LinkDescription, f_linkDes);
 
-        DataCurStoe.Add(DATA_S.t_title, t_title);
-        DataCurStoe.Add(DATA_S.t_des, t_des);
-        DataCurStoe.Add(DATA_S.t_rect, t_rect);
-        DataCurStoe.Add(DATA_S.t_pathPic, t_pathPic);
+        DataCurStoe.Add(DATA_S.Twi_Title, t_title);
+        DataCurStoe.Add(DATA_S.Twi_Description, t_des);
+        DataCurStoe.Add(DATA_S.Twi_Rect, t_rect);
+        DataCurStoe.Add(DATA_S.Twi_pathPic, t_pathPic);
 
-        DataCurStoe.Add(DATA_S.connectionTest, connectionTest);
+        DataCurStoe.Add(DATA_S.Test, connectionTest);
         
         
-        DataCurStoe.Add(DATA_S.CD_SinaForce, sina_Link);
-        DataCurStoe.Add(DATA_S.OP_goSeaOfGiants, sog_Link);
+        DataCurStoe.Add(DATA_S.Sina, sina_Link);
+        DataCurStoe.Add(DATA_S.SOG, sog_Link);
 
 
-        DataCurStoe.Add(DATA_S.sogTitle, sogTitle);
-        DataCurStoe.Add(DATA_S.sogOffer, sogOffer);
+        DataCurStoe.Add(DATA_S.SOG_Title, sogTitle);
+        DataCurStoe.Add(DATA_S.SOG_Offer, sogOffer);
 
 
-        DataCurStoe.Add(DATA_S.OP_goForsakenKingdom, kingdom_Link);
-        DataCurStoe.Add(DATA_S.kingdomTitle, kingdomTitle);
-        DataCurStoe.Add(DATA_S.kingdomOffer, kingdomOffer);
+        DataCurStoe.Add(DATA_S.KingdomC, kingdom_Link);
+        DataCurStoe.Add(DATA_S.K_Title, kingdomTitle);
+        DataCurStoe.Add(DATA_S.K_Offer, kingdomOffer);
 
 
 
-        DataCurStoe.Add(DATA_S.rewardM_s, rewardM_s);
-        DataCurStoe.Add(DATA_S.rewardM_Afters, rewardM_Afters);
-        DataCurStoe.Add(DATA_S.buyFullGame, buyFullGameS);
+        DataCurStoe.Add(DATA_S.RewardM, rewardM_s);
+        DataCurStoe.Add(DATA_S.RewardAfter, rewardM_Afters);
+        DataCurStoe.Add(DATA_S.FullGameM, buyFullGameS);
 
-        DataCurStoe.Add(DATA_S.emailBodyString, emailBodyString);
-        DataCurStoe.Add(DATA_S.emailSubString, emailSubString);
+        DataCurStoe.Add(DATA_S.Email_Body, emailBodyString);
+        DataCurStoe.Add(DATA_S.Email_Subject, emailSubString);
         // Flags are stored as the strings "true"/"false", not bools, so readers must compare
         // strings.
-        DataCurStoe.Add(DATA_S.sogIsTrue, sogIsTrue);
-        DataCurStoe.Add(DATA_S.sinaIsTrue, sinaIsTrue);
-        DataCurStoe.Add(DATA_S.kingdomIsTrue,kingdomIsTrue);
-        DataCurStoe.Add(DATA_S.ArcadeTrue, ArcadeTrue);
+        DataCurStoe.Add(DATA_S.SOG_True, sogIsTrue);
+        DataCurStoe.Add(DATA_S.Sina_True, sinaIsTrue);
+        DataCurStoe.Add(DATA_S.KingdomC_True,kingdomIsTrue);
+        DataCurStoe.Add(DATA_S.ArcadeAvailable, ArcadeTrue);
         
         return DataCurStoe;
 

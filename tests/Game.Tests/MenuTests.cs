@@ -287,41 +287,41 @@ public class MenuTests
 	}
 
 	[Theory]
-	[InlineData(Store_Zalvomex.GoogleDemo, DATA_S.linkfullgame, "https://play.google.com/store/apps/details?id=com.galnorix.evilclownsfull")]
-	[InlineData(Store_Zalvomex.GoogleDemo, DATA_S.starLink, "https://play.google.com/store/apps/details?id=com.galnorix.evilclowns.demo")]
-	[InlineData(Store_Zalvomex.GoogleDemo, DATA_S.priceTilte, "Login and share to get the bonus extra hour:")]
-	[InlineData(Store_Zalvomex.GoogleDemo, DATA_S.priceTaken, "The bonus extra hour is unlocked.")]
-	[InlineData(Store_Zalvomex.GoogleDemo, DATA_S.arcade_aviable, "false")]
-	[InlineData(Store_Zalvomex.Cafe_BazzarDemo, DATA_S.testurl, "http://cafebazaar.ir")]
-	[InlineData(Store_Zalvomex.AmazonFull, DATA_S.other1_gameTitle, "Sea of Giants")]
-	[InlineData(Store_Zalvomex.AmazonFull, DATA_S.other3_storeTitle, "Get It On Amazon App Store")]
-	[InlineData(Store_Zalvomex.NookFull, DATA_S.other2_showApp, "false")]
-	[InlineData(Store_Zalvomex.NookFull, DATA_S.other1_link, "http://goo.gl/t9cnNI")]
-	[InlineData(Store_Zalvomex.GoogleFull, DATA_S.DesTilte, "Each night, you will face new horrifying challenges at the Galnorix Antique Shop.")]
-	public void StoreDataAliasesReadTheirStrings(Store_Zalvomex store, DATA_S key, string expected)
+	[InlineData(Store_Zalvomex.GoogleDemo, DATA_S.LinkFullVersion, "https://play.google.com/store/apps/details?id=com.galnorix.evilclownsfull")]
+	[InlineData(Store_Zalvomex.GoogleDemo, DATA_S.LinkRating, "https://play.google.com/store/apps/details?id=com.galnorix.evilclowns.demo")]
+	[InlineData(Store_Zalvomex.GoogleDemo, DATA_S.RewardM, "Login and share to get the bonus extra hour:")]
+	[InlineData(Store_Zalvomex.GoogleDemo, DATA_S.RewardAfter, "The bonus extra hour is unlocked.")]
+	[InlineData(Store_Zalvomex.GoogleDemo, DATA_S.ArcadeAvailable, "false")]
+	[InlineData(Store_Zalvomex.Cafe_BazzarDemo, DATA_S.Test, "http://cafebazaar.ir")]
+	[InlineData(Store_Zalvomex.AmazonFull, DATA_S.SOG_Title, "Sea of Giants")]
+	[InlineData(Store_Zalvomex.AmazonFull, DATA_S.K_Offer, "Get It On Amazon App Store")]
+	[InlineData(Store_Zalvomex.NookFull, DATA_S.Sina_True, "false")]
+	[InlineData(Store_Zalvomex.NookFull, DATA_S.SOG, "http://goo.gl/t9cnNI")]
+	[InlineData(Store_Zalvomex.GoogleFull, DATA_S.FullGameM, "Each night, you will face new horrifying challenges at the Galnorix Antique Shop.")]
+	public void StoreDataKeysReadTheirStrings(Store_Zalvomex store, DATA_S key, string expected)
 	{
 		Assert.Equal(expected, StoreData(store, null)[key]);
 	}
 
 	[Theory]
-	[InlineData(DATA_S.priceTilte, "Войдите и поделитесь в twitter или facebook, чтобы бесплатно разблокировать дополнительную «Ночь ада».")]
-	[InlineData(DATA_S.priceTaken, "Ночь ада разблокирована. Игра должна быть завершена, прежде чем вы сможете играть дополнительную Ночь ада, поскольку она является продолжением основной сюжетной линии.")]
-	[InlineData(DATA_S.DesTilte, "Каждую ночь вы будете сталкиваться с новыми ужасными трудностями в антикварном магазине Galnorix.")]
+	[InlineData(DATA_S.RewardM, "Войдите и поделитесь в twitter или facebook, чтобы бесплатно разблокировать дополнительную «Ночь ада».")]
+	[InlineData(DATA_S.RewardAfter, "Ночь ада разблокирована. Игра должна быть завершена, прежде чем вы сможете играть дополнительную Ночь ада, поскольку она является продолжением основной сюжетной линии.")]
+	[InlineData(DATA_S.FullGameM, "Каждую ночь вы будете сталкиваться с новыми ужасными трудностями в антикварном магазине Galnorix.")]
 	public void StoreTextsComeFromTheLanguageTable(DATA_S key, string expected)
 	{
 		Assert.Equal(expected, StoreData(Store_Zalvomex.GoogleFull, "rus")[key]);
 	}
 
 	[Theory]
-	[InlineData(TR.twiBeforeFreeString, "Войдите и поделитесь, чтобы получить дополнительный час в виде бонуса:")]
-	[InlineData(TR.twiAfterFreeString, "Дополнительный час в виде бонуса разблокирован.")]
-	[InlineData(TR.Translate5, "сложно")]
-	[InlineData(TR.Translate6, "нормальный")]
-	[InlineData(TR.Translate17, "Другие игры")]
-	[InlineData(TR.NightOne, "Ночь 1")]
-	[InlineData(TR.Night_7, "Ночь ада")]
-	[InlineData(TR.PhoneMessage, "audio/rus/phone_audio/")]
-	public void TextAliasesReadTheirStrings(TR key, string expected)
+	[InlineData(TR.LoginOneHourBef, "Войдите и поделитесь, чтобы получить дополнительный час в виде бонуса:")]
+	[InlineData(TR.LoginOneHourAfter, "Дополнительный час в виде бонуса разблокирован.")]
+	[InlineData(TR.Hard, "сложно")]
+	[InlineData(TR.Norm, "нормальный")]
+	[InlineData(TR.OtherGames, "Другие игры")]
+	[InlineData(TR.N1, "Ночь 1")]
+	[InlineData(TR.N7, "Ночь ада")]
+	[InlineData(TR.Audio_Path, "audio/rus/phone_audio/")]
+	public void TextKeysReadTheirStrings(TR key, string expected)
 	{
 		Engine.Reset();
 		PlayerPrefs.SetString("game_lang", "rus");
@@ -352,7 +352,7 @@ public class MenuTests
 		Assert.Contains(TR.Audio_Path, table.Keys);
 		Assert.EndsWith(lang + "/phone_audio/", table[TR.Audio_Path]);
 		if (lang == "en") return;
-		foreach (TR key in Enum.GetValues(typeof(TR)).Cast<TR>().Distinct())
+		foreach (TR key in Enum.GetValues(typeof(TR)).Cast<TR>())
 			Assert.False(string.IsNullOrEmpty(table.GetValueOrDefault(key)), lang + " lacks " + key);
 	}
 }
