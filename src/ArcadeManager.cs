@@ -40,17 +40,15 @@ using UnityEngine;
 			base.OnEnable();
 		}
 			
-		private float charTherF = 0.2f;
+		private float charThresholdDrop = 0.2f;
 		
 		/// <summary>
 		/// Linear drop of 0.2 per night from 20, floored at 6. Night 1 gives 20, night 11 gives 18,
 		/// and night 71 reaches the floor of 6.
 		/// </summary>
-		private float getCharTher(int night)
+		private float getCharThreshold(int night)
 		{
-			float tar = Mathf.Clamp(20.0f - (charTherF * ((float)night - 1)),6,30);
-			
-			return tar;
+			return Mathf.Clamp(20.0f - (charThresholdDrop * ((float)night - 1)),6,30);
 		}
 		
 		/// <summary>
@@ -59,9 +57,7 @@ using UnityEngine;
 		/// </summary>
 		private int getCharWalkAway(int night)
 		{
-			int tar = 0;
-			tar = (int)Mathf.Clamp(90 - (1.45f * ((float)night - 1)),50,99);
-			return tar;
+			return (int)Mathf.Clamp(90 - (1.45f * ((float)night - 1)),50,99);
 		}
 		
 		public void SetArcadeNightValues()
@@ -96,10 +92,10 @@ using UnityEngine;
 			
 			// The move interval shrinks 0.317 per night. Night 1 gives 45, and by about night 64
 			// it reaches the floor of 25.
-			Girl_MoveSMin  = Mathf.Clamp (45 - ((float)((float)arcade_night-1)* 0.317f),   25, 75);//0.317f;  5.0f default
+			Girl_MoveSMin  = Mathf.Clamp (45 - (((float)arcade_night-1)* 0.317f),   25, 75);//0.317f;  5.0f default
 			// Night 1 gives 60. Near night 60 it reaches the floor of 43, which still sits above
 			// the Min floor of 25.
-			Girl_MoveSMax  = Mathf.Clamp (60 - ((float)((float)arcade_night-1)* 0.292f),   43, 75);//0.292f; 12.0f default
+			Girl_MoveSMax  = Mathf.Clamp (60 - (((float)arcade_night-1)* 0.292f),   43, 75);//0.292f; 12.0f default
 			
 			//set Fatty
 			FatISAwake = true;
@@ -110,8 +106,8 @@ using UnityEngine;
 			FatAggression = (Mathf.Clamp(Mathf.FloorToInt(7 + (fattyAgressionRate*(arcade_night - 1))),8,75)); //10 default
 			
 			// Night 1 gives 50, falling 0.217 per night to the floor of 30 near night 93.
-			Fat_MoveSMin  = Mathf.Clamp (50 - ((float)((float)arcade_night-1)* 0.217f),   30, 75);//0.217f;  5.0f default
-			Fat_MoveSMax  = Mathf.Clamp (65 - ((float)((float)arcade_night-1)* 0.258f),   50, 75);//0.258f; 12.0f default
+			Fat_MoveSMin  = Mathf.Clamp (50 - (((float)arcade_night-1)* 0.217f),   30, 75);//0.217f;  5.0f default
+			Fat_MoveSMax  = Mathf.Clamp (65 - (((float)arcade_night-1)* 0.258f),   50, 75);//0.258f; 12.0f default
 			
 			//set Skinny
 			SkinnyISAwake = true;
@@ -123,8 +119,8 @@ using UnityEngine;
 			
 			// The 0.117 slope is the slowest of the three. Night 99 gives about 33.5, so the floor
 			// of 28 is never reached here.
-			Skinny_MoveSMin  = Mathf.Clamp (45 - ((float)((float)arcade_night-1)* 0.117f),   28, 75);//0.117f;  5.0f default
-			Skinny_MoveSMax  = Mathf.Clamp (55 - ((float)((float)arcade_night-1)* 0.272f),   47, 75);//0.272f; 12.0f default
+			Skinny_MoveSMin  = Mathf.Clamp (45 - (((float)arcade_night-1)* 0.117f),   28, 75);//0.117f;  5.0f default
+			Skinny_MoveSMax  = Mathf.Clamp (55 - (((float)arcade_night-1)* 0.272f),   47, 75);//0.272f; 12.0f default
 
 			// These thermo and pillar values act as defaults for every band. Bands that do not
 			// overwrite them keep these values.
@@ -150,7 +146,7 @@ using UnityEngine;
 			{
 				//Basic things							
 				AvailableChars = 3;
-				CharThreshold = getCharTher(arcade_night);	
+				CharThreshold = getCharThreshold(arcade_night);	
 				FountainWait_T = 3.0f;
 				HideDeskWait_T = 1.5f;
 				USE_ENERGY_SETTING = true;
@@ -164,31 +160,31 @@ using UnityEngine;
 				
 				
                 //Set chances
-				int girl02Rate = 30;
-				int girl12Rate = 100 - girl02Rate;
+				int girlUnderRate = 30;
+				int girlAboveRate = 100 - girlUnderRate;
 				
-				int girl03Rate = 18;
-				int girl13Rate = 100 - girl03Rate;
+				int girlNearRate = 18;
+				int girlFarRate = 100 - girlNearRate;
 				
-				GirlChances = new int[]{ girl02Rate ,girl12Rate  , girl03Rate  , girl13Rate  };
+				GirlChances = new int[]{ girlUnderRate ,girlAboveRate  , girlNearRate  , girlFarRate  };
 					
 				
-				int fat02Rate = 30;
-					int fat12Rate = 100 - fat02Rate;
+				int fatUnderRate = 30;
+					int fatAboveRate = 100 - fatUnderRate;
 					
-					int fat03Rate = 22;
-					int fat13Rate = 100 - fat03Rate;
+					int fatNearRate = 22;
+					int fatFarRate = 100 - fatNearRate;
 						
-				FatChances = new int[]{ fat02Rate ,fat12Rate  , fat03Rate  , fat13Rate  };
+				FatChances = new int[]{ fatUnderRate ,fatAboveRate  , fatNearRate  , fatFarRate  };
 				
 				
-				int skinny02Rate = 50;
-				int skinny12Rate = 100 - skinny02Rate;
+				int skinnyUnderRate = 50;
+				int skinnyAboveRate = 100 - skinnyUnderRate;
 				
-				int skinny03Rate = 12;
-				int skinny13Rate = 100 - skinny03Rate;
+				int skinnyNearRate = 12;
+				int skinnyFarRate = 100 - skinnyNearRate;
 				
-				SkinnyChances = new int[]{ skinny02Rate ,skinny12Rate  , skinny03Rate  , skinny13Rate  };
+				SkinnyChances = new int[]{ skinnyUnderRate ,skinnyAboveRate  , skinnyNearRate  , skinnyFarRate  };
 				
 				
 				// Puzzle timings shorten band by band. Min runs 78.55, 68.55, 58.55, 52.55, 45.55,
@@ -219,7 +215,7 @@ using UnityEngine;
 				AvailableChars = 3;
 				// From here on the fountain wait is 4 s, energy life is 300 and an hour lasts 85 s
 				// for all later bands.
-				CharThreshold = getCharTher(arcade_night);;	
+				CharThreshold = getCharThreshold(arcade_night);;	
 				FountainWait_T = 4.0f;
 				HideDeskWait_T = 1.5f;
 				USE_ENERGY_SETTING = true;
@@ -233,31 +229,31 @@ using UnityEngine;
 				
 				
                 //Set chances
-				int girl02Rate = 30;
-				int girl12Rate = 100 - girl02Rate;
+				int girlUnderRate = 30;
+				int girlAboveRate = 100 - girlUnderRate;
 				
-				int girl03Rate = 24;
-				int girl13Rate = 100 - girl03Rate;
+				int girlNearRate = 24;
+				int girlFarRate = 100 - girlNearRate;
 				
-				GirlChances = new int[]{ girl02Rate ,girl12Rate  , girl03Rate  , girl13Rate  };
+				GirlChances = new int[]{ girlUnderRate ,girlAboveRate  , girlNearRate  , girlFarRate  };
 					
 				
-				int fat02Rate = 30;
-					int fat12Rate = 100 - fat02Rate;
+				int fatUnderRate = 30;
+					int fatAboveRate = 100 - fatUnderRate;
 					
-					int fat03Rate = 24;
-					int fat13Rate = 100 - fat03Rate;
+					int fatNearRate = 24;
+					int fatFarRate = 100 - fatNearRate;
 						
-				FatChances = new int[]{ fat02Rate ,fat12Rate  , fat03Rate  , fat13Rate  };
+				FatChances = new int[]{ fatUnderRate ,fatAboveRate  , fatNearRate  , fatFarRate  };
 				
 				
-				int skinny02Rate = 60;
-				int skinny12Rate = 100 - skinny02Rate;
+				int skinnyUnderRate = 60;
+				int skinnyAboveRate = 100 - skinnyUnderRate;
 				
-				int skinny03Rate = 22;
-				int skinny13Rate = 100 - skinny03Rate;
+				int skinnyNearRate = 22;
+				int skinnyFarRate = 100 - skinnyNearRate;
 				
-				SkinnyChances = new int[]{ skinny02Rate ,skinny12Rate  , skinny03Rate  , skinny13Rate  };
+				SkinnyChances = new int[]{ skinnyUnderRate ,skinnyAboveRate  , skinnyNearRate  , skinnyFarRate  };
 				
 				Puzzle_4Tiles_Chal = true;
 				PZ_ChangeChance = 55;
@@ -281,7 +277,7 @@ using UnityEngine;
 			{
 				//Basic things							
 				AvailableChars = 3;
-				CharThreshold = getCharTher(arcade_night);
+				CharThreshold = getCharThreshold(arcade_night);
 				FountainWait_T = 4.0f;
 				HideDeskWait_T = 1.5f;
 				USE_ENERGY_SETTING = true;
@@ -295,31 +291,31 @@ using UnityEngine;
 				
 				
                 //Set chances
-				int girl02Rate = 30;
-				int girl12Rate = 100 - girl02Rate;
+				int girlUnderRate = 30;
+				int girlAboveRate = 100 - girlUnderRate;
 				
-				int girl03Rate = 24;
-				int girl13Rate = 100 - girl03Rate;
+				int girlNearRate = 24;
+				int girlFarRate = 100 - girlNearRate;
 				
-				GirlChances = new int[]{ girl02Rate ,girl12Rate  , girl03Rate  , girl13Rate  };
+				GirlChances = new int[]{ girlUnderRate ,girlAboveRate  , girlNearRate  , girlFarRate  };
 					
 				
-				int fat02Rate = 30;
-					int fat12Rate = 100 - fat02Rate;
+				int fatUnderRate = 30;
+					int fatAboveRate = 100 - fatUnderRate;
 					
-					int fat03Rate = 24;
-					int fat13Rate = 100 - fat03Rate;
+					int fatNearRate = 24;
+					int fatFarRate = 100 - fatNearRate;
 						
-				FatChances = new int[]{ fat02Rate ,fat12Rate  , fat03Rate  , fat13Rate  };
+				FatChances = new int[]{ fatUnderRate ,fatAboveRate  , fatNearRate  , fatFarRate  };
 				
 				
-				int skinny02Rate = 60;
-				int skinny12Rate = 100 - skinny02Rate;
+				int skinnyUnderRate = 60;
+				int skinnyAboveRate = 100 - skinnyUnderRate;
 				
-				int skinny03Rate = 22;
-				int skinny13Rate = 100 - skinny03Rate;
+				int skinnyNearRate = 22;
+				int skinnyFarRate = 100 - skinnyNearRate;
 				
-				SkinnyChances = new int[]{ skinny02Rate ,skinny12Rate  , skinny03Rate  , skinny13Rate  };
+				SkinnyChances = new int[]{ skinnyUnderRate ,skinnyAboveRate  , skinnyNearRate  , skinnyFarRate  };
 				
 				Puzzle_4Tiles_Chal = true;
 				PZ_ChangeChance = 55;
@@ -351,7 +347,7 @@ using UnityEngine;
 			{
 				//Basic things							
 				AvailableChars = 3;
-				CharThreshold = getCharTher(arcade_night);
+				CharThreshold = getCharThreshold(arcade_night);
 				FountainWait_T = 4.0f;
 				HideDeskWait_T = 1.5f;
 				USE_ENERGY_SETTING = true;
@@ -365,31 +361,31 @@ using UnityEngine;
 				
 				
                 //Set chances
-				int girl02Rate = 30;
-				int girl12Rate = 100 - girl02Rate;
+				int girlUnderRate = 30;
+				int girlAboveRate = 100 - girlUnderRate;
 				
-				int girl03Rate = 24;
-				int girl13Rate = 100 - girl03Rate;
+				int girlNearRate = 24;
+				int girlFarRate = 100 - girlNearRate;
 				
-				GirlChances = new int[]{ girl02Rate ,girl12Rate  , girl03Rate  , girl13Rate  };
+				GirlChances = new int[]{ girlUnderRate ,girlAboveRate  , girlNearRate  , girlFarRate  };
 					
 				
-				int fat02Rate = 30;
-					int fat12Rate = 100 - fat02Rate;
+				int fatUnderRate = 30;
+					int fatAboveRate = 100 - fatUnderRate;
 					
-					int fat03Rate = 24;
-					int fat13Rate = 100 - fat03Rate;
+					int fatNearRate = 24;
+					int fatFarRate = 100 - fatNearRate;
 						
-				FatChances = new int[]{ fat02Rate ,fat12Rate  , fat03Rate  , fat13Rate  };
+				FatChances = new int[]{ fatUnderRate ,fatAboveRate  , fatNearRate  , fatFarRate  };
 				
 				
-				int skinny02Rate = 60;
-				int skinny12Rate = 100 - skinny02Rate;
+				int skinnyUnderRate = 60;
+				int skinnyAboveRate = 100 - skinnyUnderRate;
 				
-				int skinny03Rate = 22;
-				int skinny13Rate = 100 - skinny03Rate;
+				int skinnyNearRate = 22;
+				int skinnyFarRate = 100 - skinnyNearRate;
 				
-				SkinnyChances = new int[]{ skinny02Rate ,skinny12Rate  , skinny03Rate  , skinny13Rate  };
+				SkinnyChances = new int[]{ skinnyUnderRate ,skinnyAboveRate  , skinnyNearRate  , skinnyFarRate  };
 				
 				Puzzle_4Tiles_Chal = true;
 				PZ_ChangeChance = 55;
@@ -422,7 +418,7 @@ using UnityEngine;
 			{
 				//Basic things							
 				AvailableChars = 3;
-				CharThreshold = getCharTher(arcade_night);
+				CharThreshold = getCharThreshold(arcade_night);
 				FountainWait_T = 4.0f;
 				HideDeskWait_T = 1.5f;
 				USE_ENERGY_SETTING = true;
@@ -436,31 +432,31 @@ using UnityEngine;
 				
 				
                 //Set chances
-				int girl02Rate = 30;
-				int girl12Rate = 100 - girl02Rate;
+				int girlUnderRate = 30;
+				int girlAboveRate = 100 - girlUnderRate;
 				
-				int girl03Rate = 24;
-				int girl13Rate = 100 - girl03Rate;
+				int girlNearRate = 24;
+				int girlFarRate = 100 - girlNearRate;
 				
-				GirlChances = new int[]{ girl02Rate ,girl12Rate  , girl03Rate  , girl13Rate  };
+				GirlChances = new int[]{ girlUnderRate ,girlAboveRate  , girlNearRate  , girlFarRate  };
 					
 				
-				int fat02Rate = 30;
-					int fat12Rate = 100 - fat02Rate;
+				int fatUnderRate = 30;
+					int fatAboveRate = 100 - fatUnderRate;
 					
-					int fat03Rate = 24;
-					int fat13Rate = 100 - fat03Rate;
+					int fatNearRate = 24;
+					int fatFarRate = 100 - fatNearRate;
 						
-				FatChances = new int[]{ fat02Rate ,fat12Rate  , fat03Rate  , fat13Rate  };
+				FatChances = new int[]{ fatUnderRate ,fatAboveRate  , fatNearRate  , fatFarRate  };
 				
 				
-				int skinny02Rate = 60;
-				int skinny12Rate = 100 - skinny02Rate;
+				int skinnyUnderRate = 60;
+				int skinnyAboveRate = 100 - skinnyUnderRate;
 				
-				int skinny03Rate = 22;
-				int skinny13Rate = 100 - skinny03Rate;
+				int skinnyNearRate = 22;
+				int skinnyFarRate = 100 - skinnyNearRate;
 				
-				SkinnyChances = new int[]{ skinny02Rate ,skinny12Rate  , skinny03Rate  , skinny13Rate  };
+				SkinnyChances = new int[]{ skinnyUnderRate ,skinnyAboveRate  , skinnyNearRate  , skinnyFarRate  };
 				
 				Puzzle_4Tiles_Chal = true;
 				PZ_ChangeChance = 55;
@@ -489,7 +485,7 @@ using UnityEngine;
 			{
 				//Basic things							
 				AvailableChars = 3;
-				CharThreshold = getCharTher(arcade_night);
+				CharThreshold = getCharThreshold(arcade_night);
 				FountainWait_T = 4.0f;
 				HideDeskWait_T = 1.5f;
 				USE_ENERGY_SETTING = true;
@@ -503,31 +499,31 @@ using UnityEngine;
 				
 				
                 //Set chances
-				int girl02Rate = 30;
-				int girl12Rate = 100 - girl02Rate;
+				int girlUnderRate = 30;
+				int girlAboveRate = 100 - girlUnderRate;
 				
-				int girl03Rate = 24;
-				int girl13Rate = 100 - girl03Rate;
+				int girlNearRate = 24;
+				int girlFarRate = 100 - girlNearRate;
 				
-				GirlChances = new int[]{ girl02Rate ,girl12Rate  , girl03Rate  , girl13Rate  };
+				GirlChances = new int[]{ girlUnderRate ,girlAboveRate  , girlNearRate  , girlFarRate  };
 					
 				
-				int fat02Rate = 30;
-					int fat12Rate = 100 - fat02Rate;
+				int fatUnderRate = 30;
+					int fatAboveRate = 100 - fatUnderRate;
 					
-					int fat03Rate = 24;
-					int fat13Rate = 100 - fat03Rate;
+					int fatNearRate = 24;
+					int fatFarRate = 100 - fatNearRate;
 						
-				FatChances = new int[]{ fat02Rate ,fat12Rate  , fat03Rate  , fat13Rate  };
+				FatChances = new int[]{ fatUnderRate ,fatAboveRate  , fatNearRate  , fatFarRate  };
 				
 				
-				int skinny02Rate = 60;
-				int skinny12Rate = 100 - skinny02Rate;
+				int skinnyUnderRate = 60;
+				int skinnyAboveRate = 100 - skinnyUnderRate;
 				
-				int skinny03Rate = 22;
-				int skinny13Rate = 100 - skinny03Rate;
+				int skinnyNearRate = 22;
+				int skinnyFarRate = 100 - skinnyNearRate;
 				
-				SkinnyChances = new int[]{ skinny02Rate ,skinny12Rate  , skinny03Rate  , skinny13Rate  };
+				SkinnyChances = new int[]{ skinnyUnderRate ,skinnyAboveRate  , skinnyNearRate  , skinnyFarRate  };
 				
 				Puzzle_4Tiles_Chal = true;
 				PZ_ChangeChance = 55;
@@ -556,7 +552,7 @@ using UnityEngine;
 			{
 				//Basic things							
 				AvailableChars = 3;
-				CharThreshold = getCharTher(arcade_night);
+				CharThreshold = getCharThreshold(arcade_night);
 				FountainWait_T = 4.0f;
 				HideDeskWait_T = 1.5f;
 				USE_ENERGY_SETTING = true;
@@ -570,31 +566,31 @@ using UnityEngine;
 				
 				
                 //Set chances
-				int girl02Rate = 30;
-				int girl12Rate = 100 - girl02Rate;
+				int girlUnderRate = 30;
+				int girlAboveRate = 100 - girlUnderRate;
 				
-				int girl03Rate = 24;
-				int girl13Rate = 100 - girl03Rate;
+				int girlNearRate = 24;
+				int girlFarRate = 100 - girlNearRate;
 				
-				GirlChances = new int[]{ girl02Rate ,girl12Rate  , girl03Rate  , girl13Rate  };
+				GirlChances = new int[]{ girlUnderRate ,girlAboveRate  , girlNearRate  , girlFarRate  };
 					
 				
-				int fat02Rate = 30;
-					int fat12Rate = 100 - fat02Rate;
+				int fatUnderRate = 30;
+					int fatAboveRate = 100 - fatUnderRate;
 					
-					int fat03Rate = 24;
-					int fat13Rate = 100 - fat03Rate;
+					int fatNearRate = 24;
+					int fatFarRate = 100 - fatNearRate;
 						
-				FatChances = new int[]{ fat02Rate ,fat12Rate  , fat03Rate  , fat13Rate  };
+				FatChances = new int[]{ fatUnderRate ,fatAboveRate  , fatNearRate  , fatFarRate  };
 				
 				
-				int skinny02Rate = 60;
-				int skinny12Rate = 100 - skinny02Rate;
+				int skinnyUnderRate = 60;
+				int skinnyAboveRate = 100 - skinnyUnderRate;
 				
-				int skinny03Rate = 22;
-				int skinny13Rate = 100 - skinny03Rate;
+				int skinnyNearRate = 22;
+				int skinnyFarRate = 100 - skinnyNearRate;
 				
-				SkinnyChances = new int[]{ skinny02Rate ,skinny12Rate  , skinny03Rate  , skinny13Rate  };
+				SkinnyChances = new int[]{ skinnyUnderRate ,skinnyAboveRate  , skinnyNearRate  , skinnyFarRate  };
 				
 				Puzzle_4Tiles_Chal = true;
 				PZ_ChangeChance = 55;
@@ -623,7 +619,7 @@ using UnityEngine;
 			{
 				//Basic things							
 				AvailableChars = 3;
-				CharThreshold = getCharTher(arcade_night);
+				CharThreshold = getCharThreshold(arcade_night);
 				FountainWait_T = 4.0f;
 				HideDeskWait_T = 1.5f;
 				USE_ENERGY_SETTING = true;
@@ -637,31 +633,31 @@ using UnityEngine;
 				
 				
                 //Set chances
-				int girl02Rate = 30;
-				int girl12Rate = 100 - girl02Rate;
+				int girlUnderRate = 30;
+				int girlAboveRate = 100 - girlUnderRate;
 				
-				int girl03Rate = 24;
-				int girl13Rate = 100 - girl03Rate;
+				int girlNearRate = 24;
+				int girlFarRate = 100 - girlNearRate;
 				
-				GirlChances = new int[]{ girl02Rate ,girl12Rate  , girl03Rate  , girl13Rate  };
+				GirlChances = new int[]{ girlUnderRate ,girlAboveRate  , girlNearRate  , girlFarRate  };
 					
 				
-				int fat02Rate = 30;
-					int fat12Rate = 100 - fat02Rate;
+				int fatUnderRate = 30;
+					int fatAboveRate = 100 - fatUnderRate;
 					
-					int fat03Rate = 24;
-					int fat13Rate = 100 - fat03Rate;
+					int fatNearRate = 24;
+					int fatFarRate = 100 - fatNearRate;
 						
-				FatChances = new int[]{ fat02Rate ,fat12Rate  , fat03Rate  , fat13Rate  };
+				FatChances = new int[]{ fatUnderRate ,fatAboveRate  , fatNearRate  , fatFarRate  };
 				
 				
-				int skinny02Rate = 60;
-				int skinny12Rate = 100 - skinny02Rate;
+				int skinnyUnderRate = 60;
+				int skinnyAboveRate = 100 - skinnyUnderRate;
 				
-				int skinny03Rate = 22;
-				int skinny13Rate = 100 - skinny03Rate;
+				int skinnyNearRate = 22;
+				int skinnyFarRate = 100 - skinnyNearRate;
 				
-				SkinnyChances = new int[]{ skinny02Rate ,skinny12Rate  , skinny03Rate  , skinny13Rate  };
+				SkinnyChances = new int[]{ skinnyUnderRate ,skinnyAboveRate  , skinnyNearRate  , skinnyFarRate  };
 				
 				Puzzle_4Tiles_Chal = true;
 				PZ_ChangeChance = 55;
@@ -691,7 +687,7 @@ using UnityEngine;
 			{
 				//Basic things							
 				AvailableChars = 3;
-				CharThreshold = getCharTher(arcade_night);
+				CharThreshold = getCharThreshold(arcade_night);
 				FountainWait_T = 4.0f;
 				HideDeskWait_T = 1.5f;
 				USE_ENERGY_SETTING = true;
@@ -705,31 +701,31 @@ using UnityEngine;
 				
 				
                 //Set chances
-				int girl02Rate = 30;
-				int girl12Rate = 100 - girl02Rate;
+				int girlUnderRate = 30;
+				int girlAboveRate = 100 - girlUnderRate;
 				
-				int girl03Rate = 24;
-				int girl13Rate = 100 - girl03Rate;
+				int girlNearRate = 24;
+				int girlFarRate = 100 - girlNearRate;
 				
-				GirlChances = new int[]{ girl02Rate ,girl12Rate  , girl03Rate  , girl13Rate  };
+				GirlChances = new int[]{ girlUnderRate ,girlAboveRate  , girlNearRate  , girlFarRate  };
 					
 				
-				int fat02Rate = 30;
-					int fat12Rate = 100 - fat02Rate;
+				int fatUnderRate = 30;
+					int fatAboveRate = 100 - fatUnderRate;
 					
-					int fat03Rate = 24;
-					int fat13Rate = 100 - fat03Rate;
+					int fatNearRate = 24;
+					int fatFarRate = 100 - fatNearRate;
 						
-				FatChances = new int[]{ fat02Rate ,fat12Rate  , fat03Rate  , fat13Rate  };
+				FatChances = new int[]{ fatUnderRate ,fatAboveRate  , fatNearRate  , fatFarRate  };
 				
 				
-				int skinny02Rate = 60;
-				int skinny12Rate = 100 - skinny02Rate;
+				int skinnyUnderRate = 60;
+				int skinnyAboveRate = 100 - skinnyUnderRate;
 				
-				int skinny03Rate = 22;
-				int skinny13Rate = 100 - skinny03Rate;
+				int skinnyNearRate = 22;
+				int skinnyFarRate = 100 - skinnyNearRate;
 				
-				SkinnyChances = new int[]{ skinny02Rate ,skinny12Rate  , skinny03Rate  , skinny13Rate  };
+				SkinnyChances = new int[]{ skinnyUnderRate ,skinnyAboveRate  , skinnyNearRate  , skinnyFarRate  };
 				
 				Puzzle_4Tiles_Chal = true;
 				PZ_ChangeChance = 55;
@@ -759,7 +755,7 @@ using UnityEngine;
 			{
 				//Basic things							
 				AvailableChars = 3;
-				CharThreshold = getCharTher(arcade_night);
+				CharThreshold = getCharThreshold(arcade_night);
 				FountainWait_T = 4.0f;
 				HideDeskWait_T = 1.5f;
 				USE_ENERGY_SETTING = true;
@@ -773,31 +769,31 @@ using UnityEngine;
 				
 				
                 //Set chances
-				int girl02Rate = 30;
-				int girl12Rate = 100 - girl02Rate;
+				int girlUnderRate = 30;
+				int girlAboveRate = 100 - girlUnderRate;
 				
-				int girl03Rate = 24;
-				int girl13Rate = 100 - girl03Rate;
+				int girlNearRate = 24;
+				int girlFarRate = 100 - girlNearRate;
 				
-				GirlChances = new int[]{ girl02Rate ,girl12Rate  , girl03Rate  , girl13Rate  };
+				GirlChances = new int[]{ girlUnderRate ,girlAboveRate  , girlNearRate  , girlFarRate  };
 					
 				
-				int fat02Rate = 30;
-					int fat12Rate = 100 - fat02Rate;
+				int fatUnderRate = 30;
+					int fatAboveRate = 100 - fatUnderRate;
 					
-					int fat03Rate = 24;
-					int fat13Rate = 100 - fat03Rate;
+					int fatNearRate = 24;
+					int fatFarRate = 100 - fatNearRate;
 						
-				FatChances = new int[]{ fat02Rate ,fat12Rate  , fat03Rate  , fat13Rate  };
+				FatChances = new int[]{ fatUnderRate ,fatAboveRate  , fatNearRate  , fatFarRate  };
 				
 				
-				int skinny02Rate = 60;
-				int skinny12Rate = 100 - skinny02Rate;
+				int skinnyUnderRate = 60;
+				int skinnyAboveRate = 100 - skinnyUnderRate;
 				
-				int skinny03Rate = 22;
-				int skinny13Rate = 100 - skinny03Rate;
+				int skinnyNearRate = 22;
+				int skinnyFarRate = 100 - skinnyNearRate;
 				
-				SkinnyChances = new int[]{ skinny02Rate ,skinny12Rate  , skinny03Rate  , skinny13Rate  };
+				SkinnyChances = new int[]{ skinnyUnderRate ,skinnyAboveRate  , skinnyNearRate  , skinnyFarRate  };
 				
 				Puzzle_4Tiles_Chal = true;
 				PZ_ChangeChance = 55;

@@ -15,8 +15,6 @@ public class NightChallengeDefault : MonoBehaviour
 	
 	private ChanceManager walkAwayChance;
 	private ChanceManager walkRegChance;
-	private string walkAwayStr;
-	private string walkStr;
 	private bool walkAudioPlay;
 	private bool walkAwayAudioPlay;
 	
@@ -113,7 +111,6 @@ public class NightChallengeDefault : MonoBehaviour
     
 	public int PZ_ChangeChance = 50; //50%
 	public int PuzzleThreshHold = 20;
-	private string PZ_canChangeStr = string.Empty;
 	public float PZ_ChangeSMin  = 5.0f;
 	public float PZ_ChangeSMax = 12.0f;
 	private float PZ_ChangeSpeed = 1.0f;
@@ -126,7 +123,6 @@ public class NightChallengeDefault : MonoBehaviour
 	            
 	public float PillarThreshold		= 15.0f; //time of threshhold
 	public int Pillar_ChangeChance = 40; //40%
-	private string pillar_canChangeStr = string.Empty;
 	public float Pill_ChangeSMin  		= 5.0f;
 	public float Pill_ChangeSMax 		= 12.0f;
 	private float Pill_ChangeSpeed 		= 1.0f;
@@ -196,8 +192,7 @@ public class NightChallengeDefault : MonoBehaviour
 	public bool Can_PZ_Change()
 	{
 		PZ_canChange = true;
-        PZ_canChangeStr = Puzzle_4Tiles_Chance.TryYourChance();
-		if(PZ_canChangeStr != "yes")
+		if(Puzzle_4Tiles_Chance.TryYourChance() != "yes")
 		{
 			PZ_canChange = false;
 		}
@@ -209,8 +204,7 @@ public class NightChallengeDefault : MonoBehaviour
 	public bool Can_Pillar_Change()
 	{
 		pillar_canChange = false;
-        pillar_canChangeStr = PillarIcon_Chance.TryYourChance();
-		if(pillar_canChangeStr == "yes")
+		if(PillarIcon_Chance.TryYourChance() == "yes")
 		{
 			pillar_canChange = true;
 		}
@@ -230,8 +224,7 @@ public class NightChallengeDefault : MonoBehaviour
 	public bool Can_PlayWalkAwayAudio()
 	{
 		walkAwayAudioPlay = false;
-        walkAwayStr = walkAwayChance.TryYourChance();
-		if(walkAwayStr == "yes")
+		if(walkAwayChance.TryYourChance() == "yes")
 		{
 			walkAwayAudioPlay = true;
 		}		
@@ -241,8 +234,7 @@ public class NightChallengeDefault : MonoBehaviour
 	public bool Can_PlayWalkAudio()
 	{
 		walkAudioPlay = false;
-		walkStr = walkRegChance.TryYourChance();
-		if(walkStr == "yes")
+		if(walkRegChance.TryYourChance() == "yes")
 		{
 			walkAudioPlay = true;
 		}
