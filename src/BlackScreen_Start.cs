@@ -21,7 +21,7 @@ public class BlackScreen_Start : MonoBehaviour
 	public UILabel LangNightL;
 
 	private TweenAlpha curNightNumT;
-    private string[] curStringName;
+    private string[] nightTitles;
 	public static LanguageScary CurLang;
 
     //Test
@@ -113,25 +113,25 @@ public class BlackScreen_Start : MonoBehaviour
 	// English uses the fixed titles; every other language reads the seven night strings from the
 	// localization table.
 	if (savedData.Get_LanguageScaryGame () == LanguageScary.en)
-	    curStringName = EnArr;
+	    nightTitles = EnArr;
 	else
-	    curStringName = new string[]
+	    nightTitles = new string[]
 		{
 			Lang.LangArr [TR.N1],Lang.LangArr [TR.N2],Lang.LangArr [TR.N3],Lang.LangArr [TR.N4],
 			Lang.LangArr [TR.N5],Lang.LangArr [TR.N6],Lang.LangArr [TR.N7]
 		};
 	
         curNightNumT = LangNightL.GetComponent<TweenAlpha>();
-        EventDelegate onEnd2Event = new EventDelegate(this, "OnFinished_NightLabelTween");
+        EventDelegate onEndEvent = new EventDelegate(this, "OnFinished_NightLabelTween");
         // Set replaces any earlier onFinished handlers, so repeat calls do not stack them.
-        EventDelegate.Set(curNightNumT.onFinished, onEnd2Event);
+        EventDelegate.Set(curNightNumT.onFinished, onEndEvent);
 
         if (!ArcadeManager.ARCADE_MODE_IS_ON)//! IS ARCADE ?
         {
 
             // _night is 1-based, so night 1 reads index 0; only values 1 to 7 fit the seven
             // titles.
-            LangNightL.text = curStringName[_night -1]; //Set Night Text
+            LangNightL.text = nightTitles[_night -1]; //Set Night Text
         }
         else
         {

@@ -384,11 +384,11 @@ public void SetNight7_Unlocked( bool value) {
 	
 	public int Get_NightLost(int num) {
 		
-		int _k = 0; 
+		int lostTimes = 0; 
 		if (PlayerPrefs.HasKey("NightFailed" + num.ToString() )) {
-			_k = PlayerPrefs.GetInt("NightFailed" + num.ToString());
+			lostTimes = PlayerPrefs.GetInt("NightFailed" + num.ToString());
 		}
-		return _k;
+		return lostTimes;
 	}
 	
 	public void SetNightIsFinallyWon(int num) {
@@ -399,12 +399,11 @@ public void SetNight7_Unlocked( bool value) {
 		}
 		else {
 			PlayerPrefs.SetInt("Night_Won" + num.ToString() , 1);
-			int t = 1;
-			t = Get_NightLost(num);
+			int lostTimes = Get_NightLost(num);
 			
 			// Reports how many losses the night took before it was won; for example, 3 means the
 			// player won after three losses.
-			Analytics_ScaryM.SendEvent("Night_Won" + num.ToString(), "Won_trying", Analytics_ScaryM.Diff.ToString(), t, "screen", "game");
+			Analytics_ScaryM.SendEvent("Night_Won" + num.ToString(), "Won_trying", Analytics_ScaryM.Diff.ToString(), lostTimes, "screen", "game");
 			}
 	}
 		
@@ -418,18 +417,17 @@ public void SetNight7_Unlocked( bool value) {
 	#region audio 
 	public void SetAllGameAudioSetting(bool _v){
 
-		string k = _v.ToString();
-		PlayerPrefs.SetString("Game_Audio_Setting", k);
+		PlayerPrefs.SetString("Game_Audio_Setting", _v.ToString());
 	}
 	
 	public bool GetAllGameAudioSetting(){
 		 // Audio defaults to on when nothing is saved.
-		 bool k = true;
+		 bool audioOn = true;
 
 		if (PlayerPrefs.HasKey("Game_Audio_Setting")) {
-			k = bool.Parse(PlayerPrefs.GetString("Game_Audio_Setting"));
+			audioOn = bool.Parse(PlayerPrefs.GetString("Game_Audio_Setting"));
 		}
-		return k;
+		return audioOn;
 	}													 
 	#endregion
 

@@ -142,11 +142,10 @@ public class Game_AudioManager : MonoBehaviour
     List<CHAR_AUDIO> _tempAudioList;
 
     CHAR_AUDIO tempAudioChar = CHAR_AUDIO.NONE;
-    int charRandA;
     #endregion
 
     #region Character AI
-    CharType _charTest = CharType.EMPTY;
+    CharType _movingChar = CharType.EMPTY;
 
     #region Player's Last Watched Times
     float girl_LastT,
@@ -205,7 +204,6 @@ public class Game_AudioManager : MonoBehaviour
     ChanceManager chance_AudioRadio;
 
     int numRadioPlay;
-	string radioChStr;
 
 	DiffGame gameDifficulty;
 
@@ -215,7 +213,7 @@ public class Game_AudioManager : MonoBehaviour
 	int nightNumber = 1;
     int radioClipNumTurn = 1;
     List<float> radioTimes;
-    float maxRadioL, curRadioL;
+    float curRadioL;
     bool isRadioPlaying, waitForRadio;
     #endregion
 
@@ -451,10 +449,10 @@ public class Game_AudioManager : MonoBehaviour
     /// <summary>
     /// Each hour of the night there are differente chance of hearing an audio
     /// </summary>
-    /// <param name="_int"></param>
-    void ScaryEvents_On_ClockChange(int _int)
+    /// <param name="hour"></param>
+    void ScaryEvents_On_ClockChange(int hour)
     {
-        curHour = _int;
+        curHour = hour;
         evaluate_ClockTime(curHour);
     }
 
@@ -659,11 +657,11 @@ public class Game_AudioManager : MonoBehaviour
         }
     }
 
-    void ScaryEvents_On_Audio_ScJump(int _int)
+    void ScaryEvents_On_Audio_ScJump(int scareNum)
     {
         if (!DoNotScareAudio)
         {
-            playScareJumpAudio(_int);
+            playScareJumpAudio(scareNum);
         }
     }
 
@@ -711,7 +709,7 @@ public class Game_AudioManager : MonoBehaviour
 
     #endregion
 
-    #region TWittweM
+    #region Volume and Phone
     void setVolume_BgAudio(float _fanA, float _bgA)
     {
         if (fanA != null
@@ -1178,10 +1176,10 @@ public class Game_AudioManager : MonoBehaviour
 
     }
 
-    IEnumerator playGenericSoundDelay(float _d, AudioClip _clip)
+    IEnumerator playGenericSoundDelay(float _delay, AudioClip _clip)
     {
         // The body runs once, since playGeneric is cleared at its end. The clip is loaded now and
-        // played after the delay _d.
+        // played after _delay.
         while (playGeneric)
         {
             CharB.Stop();
@@ -1189,7 +1187,7 @@ public class Game_AudioManager : MonoBehaviour
             CharB.pitch = 1.0f;
             curGeneticClipLength = (CharB.clip.length) + curGeneticClipOffset;
 
-            yield return new WaitForSeconds(_d);
+            yield return new WaitForSeconds(_delay);
 
             CharB.Play();
 
@@ -1201,7 +1199,7 @@ public class Game_AudioManager : MonoBehaviour
         }
     }
 
-    void playSpecialCharAudio(CHAR_AUDIO _charAudio, float _delay2)
+    void playSpecialCharAudio(CHAR_AUDIO _charAudio, float _delay)
     {
         Debug.Log("second part " + _charAudio);
         // Defaults to a man laugh, so NONE or an unlisted value still gives a non-null clip for
@@ -1255,8 +1253,8 @@ public class Game_AudioManager : MonoBehaviour
         }
         playGeneric = true;
 
-        Debug.Log("playing audio " + _delay2 + curGenericClip.name);
-        StartCoroutine(genericSoundDelay = playGenericSoundDelay(_delay2, curGenericClip));
+        Debug.Log("playing audio " + _delay + curGenericClip.name);
+        StartCoroutine(genericSoundDelay = playGenericSoundDelay(_delay, curGenericClip));
     }
 
 
@@ -1286,7 +1284,7 @@ public class Game_AudioManager : MonoBehaviour
     /// we initialize a chance to check if we want to play a audio
     /// </summary>
     /// <param name="_char"> the character we are going to play the audio</param>
-    void playRandAudio_OnWait(CharType _char, float _delay1)
+    void playRandAudio_OnWait(CharType _char, float _delay)
     {
         // Needs ResetAll_AudioValues to have created _tempAudioList and both played maps first.
         tempAudioChar = CHAR_AUDIO.NONE;
@@ -1322,8 +1320,7 @@ public class Game_AudioManager : MonoBehaviour
         // repeat before a reset.
         if (_tempAudioList.Count > 0)
         {
-            charRandA = UnityEngine.Random.Range(0, _tempAudioList.Count);
-            tempAudioChar = _tempAudioList[charRandA];
+            tempAudioChar = _tempAudioList[UnityEngine.Random.Range(0, _tempAudioList.Count)];
 
             Debug.Log("_tempAudioList " + _tempAudioList.Count);
             Debug.Log("tempAudioChar " + tempAudioChar);
@@ -1332,7 +1329,7 @@ public class Game_AudioManager : MonoBehaviour
             {
                 if (ManAudioPlayed.ContainsKey(tempAudioChar))
                 {
-                    playSpecialCharAudio(tempAudioChar, _delay1);
+                    playSpecialCharAudio(tempAudioChar, _delay);
                     ManAudioPlayed[tempAudioChar] = true;
                 }
             }
@@ -1340,7 +1337,7 @@ public class Game_AudioManager : MonoBehaviour
             {
                 if (GirlAudioPlayed.ContainsKey(tempAudioChar))
                 {
-                    playSpecialCharAudio(tempAudioChar, _delay1);
+                    playSpecialCharAudio(tempAudioChar, _delay);
                     GirlAudioPlayed[tempAudioChar] = true;
                 }
             }
@@ -1400,9 +1397,8 @@ public class Game_AudioManager : MonoBehaviour
                 radioClipNumTurn = 1;
             }
             CharB.pitch = 1.0f;
-            maxRadioL = CharB.clip.length;
             // Plays a random part of the clip, at least 1.45 s and at most the full clip length.
-            curRadioL = UnityEngine.Random.Range(minRadioL, maxRadioL);
+            curRadioL = UnityEngine.Random.Range(minRadioL, CharB.clip.length);
 
             waitForRadio = true;
         }
@@ -1437,9 +1433,8 @@ public class Game_AudioManager : MonoBehaviour
         radioTimes = new List<float>();
         for (int i = 0; i < amountT; i++)
         {
-            radioChStr = chance_AudioRadio.TryYourChance();
             float _rand = 0;
-            if (radioChStr == "yes")
+            if (chance_AudioRadio.TryYourChance() == "yes")
             {
                 if (radioTimes.Count > 0)
                 {
@@ -1589,11 +1584,11 @@ public class Game_AudioManager : MonoBehaviour
         if (DataComingFrom == "Char_AI" && GameControl_Manager.NightGamePlayIsStarted)
         {
             // _dataStr_1 must be a CharType member name; Enum.Parse throws on anything else.
-            _charTest = (CharType)Enum.Parse(typeof(CharType), _dataStr_1);
+            _movingChar = (CharType)Enum.Parse(typeof(CharType), _dataStr_1);
             // One chance roll per Char_AI message, whichever character moved.
             charChStr = chance_AudioChar.TryYourChance();
 
-            switch (_charTest)
+            switch (_movingChar)
             {
                 case CharType.FAT_CLOWN:
                     // A character's first two moves never arm a taunt, because the count must
@@ -1735,13 +1730,13 @@ public class Game_AudioManager : MonoBehaviour
     #endregion
 
     #region Scary Jump Audio
-    void playScareJumpAudio(int i)
+    void playScareJumpAudio(int scareNum)
     {
 
         // The source is stopped before the switch, so a value other than 1–3 just silences it.
         ExtraChA.Stop();
 
-        switch (i)
+        switch (scareNum)
         {
             case 1:
                 ExtraChA.clip = ScJump1;

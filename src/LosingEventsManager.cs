@@ -230,8 +230,7 @@ public class LosingEventsManager : MonoBehaviour {
 			// Fixed offset within MonsterPanel; scale stays 1.
 			jumpScSpawn.transform.localPosition = new Vector3(-100f,0f,0f);
 			jumpScSpawn.transform.localScale = Vector3.one;
-			MonsterAnimManager angInsd = jumpScSpawn.GetComponent<MonsterAnimManager>();
-			angInsd.StartAnim();
+			jumpScSpawn.GetComponent<MonsterAnimManager>().StartAnim();
 			
 		}
   	} 	
