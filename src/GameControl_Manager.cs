@@ -37,7 +37,7 @@ public class GameControl_Manager : MonoBehaviour
 
     #region Office Screen FX Manager
     public GameObject                   Office_FX;
-    float                               _h;
+    float                               hideSlideHeight;
     GameDataManager                     savedData;
     /// <summary>
     /// Pan limit in local units: the office moves between -460 and +460. The bound is tested before
@@ -332,7 +332,6 @@ public class GameControl_Manager : MonoBehaviour
     List<Character_AI>                          notStartedChars;
     int                                         charsAvailable;
     int                                         charsIsStarted;
-    int                                         randStartChars;
     float                                       charWakeTime;
 
     /// <summary>
@@ -350,7 +349,7 @@ public class GameControl_Manager : MonoBehaviour
 	/// <summary>
 	/// Number of ghost faces to queue: 2 on night 6, 3 on night 7.
 	/// </summary>
-	int											hasGhostFace;
+	int											ghostFaceCount;
 	float										ghostFaceTime;
 	bool										testedForGhostFace = false;
     #endregion
@@ -970,7 +969,7 @@ public class GameControl_Manager : MonoBehaviour
 
 
         // Vertical distance the office slides up, and the desk bottom slides in, when hiding.
-        _h = 915f;
+        hideSlideHeight = 915f;
 
         // LoadGameData must stay first because it sets savedData, Current_Night and
         // CUR_NIGHT_CHALL. The guide, hint texts, steam, lock and thermostat setups all read
@@ -1116,10 +1115,10 @@ public class GameControl_Manager : MonoBehaviour
         desk_overPos = new Vector3(Office_TR.localPosition.x, Office_TR.localPosition.y, Office_TR.localPosition.z);
         // Hiding moves the office up to y = 915 and the desk bottom from -915 to 0, keeping x and
         // z.
-        desk_underPos = new Vector3(Office_TR.localPosition.x, _h, Office_TR.localPosition.z);
+        desk_underPos = new Vector3(Office_TR.localPosition.x, hideSlideHeight, Office_TR.localPosition.z);
 
         // initialize value of desk bottom position
-        deskBot_overPos = new Vector3(OfficeBot_TR.localPosition.x, -_h, OfficeBot_TR.localPosition.z);
+        deskBot_overPos = new Vector3(OfficeBot_TR.localPosition.x, -hideSlideHeight, OfficeBot_TR.localPosition.z);
         deskBot_underPos = new Vector3(OfficeBot_TR.localPosition.x, 0, OfficeBot_TR.localPosition.z);
     }
 
@@ -1502,9 +1501,7 @@ public class GameControl_Manager : MonoBehaviour
 
                     // Integer Random.Range excludes the maximum, so any index from 0 to Count-1
                     // can be picked.
-                    randStartChars = UnityEngine.Random.Range(0, notStartedChars.Count);
-
-                    notStartedChars[randStartChars].StartCharCoroutine();
+                    notStartedChars[UnityEngine.Random.Range(0, notStartedChars.Count)].StartCharCoroutine();
                     
                 }
 
@@ -1609,9 +1606,7 @@ public class GameControl_Manager : MonoBehaviour
         // The guide is enabled so GetComponentsInChildren can reach its label, then hidden again
         // below.
         Guide_TR.gameObject.SetActive(true);
-        Transform[] _t = Guide_TR.GetComponentsInChildren<Transform>();
-
-        foreach (Transform t in _t)
+        foreach (Transform t in Guide_TR.GetComponentsInChildren<Transform>())
         {
             if (t.gameObject.name == "guide_Label")
             {
@@ -1656,7 +1651,7 @@ public class GameControl_Manager : MonoBehaviour
     }
     #endregion
 
-    #region Ghost Faces0
+    #region Ghost Faces
     void showGhostFace()
     {
 		// A face queued by Invoke can fire after a loss, so it is skipped once the player is about
@@ -1676,16 +1671,16 @@ public class GameControl_Manager : MonoBehaviour
         {
             if (Current_Night == 6)
             {
-                hasGhostFace = 2;
+                ghostFaceCount = 2;
             }
             else if (Current_Night == 7)
             {
-                hasGhostFace = 3;
+                ghostFaceCount = 3;
             }
 
             ghostFaceTime = 0f;
 
-            for (int i = 0; i < hasGhostFace; i++)
+            for (int i = 0; i < ghostFaceCount; i++)
             {
                 ghostFaceTime += UnityEngine.Random.RandomRange(2.635f, 7.457f);
 
@@ -1988,18 +1983,18 @@ public class GameControl_Manager : MonoBehaviour
     /// Easy mode: after the short random delay the hallway character leaves and the shared timers
     /// reset.
     /// </summary>
-    IEnumerator makeHallCharGoAway(float _t)
+    IEnumerator makeHallCharGoAway(float delay)
     {
-        yield return new WaitForSeconds(_t);
+        yield return new WaitForSeconds(delay);
         ScaryEvents.OnCharacterAttack_StopAppearHallway_Func(HallwayAttack_Character);
         HallwayAttack_Character = CharType.EMPTY;
         ScaryEvents.OnCharacterAttack_AppearHallway_Func(CharType.EMPTY);
         resetValuesLocal();
     }
 
-    IEnumerator makeSideCharGoAway(float _t)
+    IEnumerator makeSideCharGoAway(float delay)
     {
-        yield return new WaitForSeconds(_t);
+        yield return new WaitForSeconds(delay);
         ScaryEvents.OnCharacterAttack_StopSideRoom_Func(SideWayAttack_Character);
         SideWayAttack_Character = CharType.EMPTY;
         resetValuesLocal();
@@ -3585,11 +3580,10 @@ public class GameControl_Manager : MonoBehaviour
     {
         ThermoChallenge_IsOn = CUR_NIGHT_CHALL.ThermoControl_Chal;
         TempChangeSpeed = CUR_NIGHT_CHALL.ThermoAutoSpeed;
-        string errLanguage = "ErrorMessage_en";
 
 		// The error text is found by its fixed English name, so that child must exist beside the
 		// readout.
-		ThermoErrorText = ThermoText.parent.transform.FindChild(errLanguage).GetComponent<UIWidget>();
+		ThermoErrorText = ThermoText.parent.transform.FindChild("ErrorMessage_en").GetComponent<UIWidget>();
 		if (ThermoChallenge_IsOn)
         {
             if(isTemp_GoingUp){
@@ -3744,15 +3738,15 @@ public class GameControl_Manager : MonoBehaviour
 	/// <summary>
 	/// Marks the network as connected and relabels its button.
 	/// </summary>
-	void OnsignenIn(string _n)
+	void OnsignenIn(string network)
     {
 
 
-        if (_n == "tw")
+        if (network == "tw")
         {
             isTw_connected = true;
         }
-        else if (_n == "face")
+        else if (network == "face")
         {
             isFace_connected = true;
         }
@@ -4316,13 +4310,11 @@ public class GameControl_Manager : MonoBehaviour
 				{
                     EventDelegate fullGameFunc = new EventDelegate(this, "openFullGameStoreLink");
 					EventDelegate.Set(buyFullBTn.onClick, fullGameFunc);
-                    UILabel ttt_lbl = tt.FindChild("Label").GetComponent<UILabel>();
-                    ttt_lbl.text = "Get The Full Game, 70% OFF";
+                    tt.FindChild("Label").GetComponent<UILabel>().text = "Get The Full Game, 70% OFF";
 				}
 				else
 				{
-					EventDelegate funS = new EventDelegate(this, "continueToNight7");
-					EventDelegate.Set(buyFullBTn.onClick, funS);
+					EventDelegate.Set(buyFullBTn.onClick, new EventDelegate(this, "continueToNight7"));
 				}
 
                 continue;
