@@ -10,10 +10,9 @@ public class BTN_MonsterLockManager : MonoBehaviour {
 	Dictionary<string, UISprite> iconDict;
 	List<UISprite> iconSprites;
 
-	string testString = string.Empty;
 	string curIcon = "icon_1";
 	bool is_started = false;
-	int num = 0;
+	int iconIndex = 0;
 
 	UISprite lastOne;
 	UISprite boarderRect;
@@ -34,9 +33,7 @@ public class BTN_MonsterLockManager : MonoBehaviour {
 			
 			foreach(UISprite ss in allSprites)
 			{
-				testString = ss.name;
-				
-				if(testString.StartsWith("icon"))
+				if(ss.name.StartsWith("icon"))
 				{
 					// The sprite enabled in the scene becomes the starting icon. If none is
 					// enabled, lastOne stays null and changeIcon or setAllToFirst will throw.
@@ -45,10 +42,10 @@ public class BTN_MonsterLockManager : MonoBehaviour {
 						lastOne = ss;
 						curIcon = ss.name;
 					}
-					iconDict.Add(testString, ss);
+					iconDict.Add(ss.name, ss);
 					iconSprites.Add(ss);
 				}
-				else if(testString.StartsWith("Sprite"))
+				else if(ss.name.StartsWith("Sprite"))
 				{
 					// If several children start with "Sprite", the last one found wins.
 					boarderRect = ss;
@@ -100,27 +97,27 @@ public class BTN_MonsterLockManager : MonoBehaviour {
 
 	void changeIcon()
 	{
-		// Wraps around: with 3 icons, num goes 0,1,2,0.
-		if(num < iconSprites.Count-1)
-			num++;
+		// Wraps around: with 3 icons, iconIndex goes 0,1,2,0.
+		if(iconIndex < iconSprites.Count-1)
+			iconIndex++;
 		else
-			num = 0;
+			iconIndex = 0;
 
 		lastOne.enabled = false;
-		iconSprites[num].enabled = true;
-		curIcon = iconSprites[num].gameObject.name;
-		lastOne = iconSprites[num];
+		iconSprites[iconIndex].enabled = true;
+		curIcon = iconSprites[iconIndex].gameObject.name;
+		lastOne = iconSprites[iconIndex];
 	}
 
 	void setAllToFirst()
 	{
-		// Also resets num, so the next press continues from icon 2 rather than from where cycling
-		// stopped.
-		num = 0;
+		// Also resets iconIndex, so the next press continues from icon 2 rather than from where
+		// cycling stopped.
+		iconIndex = 0;
 		lastOne.enabled = false;
-		iconSprites[num].enabled = true;
-		curIcon = iconSprites[num].gameObject.name;
-		lastOne = iconSprites[num];
+		iconSprites[iconIndex].enabled = true;
+		curIcon = iconSprites[iconIndex].gameObject.name;
+		lastOne = iconSprites[iconIndex];
 
 		switch(gameObject.name)
 		{
@@ -145,14 +142,12 @@ public class BTN_MonsterLockManager : MonoBehaviour {
 		if(pillarChallenge && GameControl_Manager.NightGamePlayIsStarted)
 		{
 
-			// The event is chosen from the pressed object's name, while setAllToFirst uses this
-			// component's own GameObject name.
-			string iName = BTN_Obj.name;
-
 			changeIcon();
 
 
-			switch(iName)
+			// The event is chosen from the pressed object's name, while setAllToFirst uses this
+			// component's own GameObject name.
+			switch(BTN_Obj.name)
 			{
 			case "BTN_MonLock_1":
 				ScaryEvents.OnBTN_MonBot_Func(curIcon);

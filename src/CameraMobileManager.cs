@@ -430,10 +430,10 @@ public class CameraMobileManager : MonoBehaviour
 		createCameraFlash(false);
 	}
 	
-	void createCameraFlash(bool _v)
+	void createCameraFlash(bool show)
 	{
 		
-		if(_v == true && isWhiteFlashing == false)
+		if(show == true && isWhiteFlashing == false)
 		{
 			// Stopping first makes the sound restart from the beginning on each shot.
 			_audioCamFlash.Stop();
@@ -443,7 +443,7 @@ public class CameraMobileManager : MonoBehaviour
 			Flash_WhiteTW.gameObject.SetActive(true);
 			Flash_WhiteTW.enabled = true;
 		}
-		else if(_v == false && isWhiteFlashing == true)
+		else if(show == false && isWhiteFlashing == true)
 		{
 			// Rewinds the tween so the next flash plays from the start.
 			Flash_WhiteTW.ResetToBeginning();
@@ -564,9 +564,9 @@ public class CameraMobileManager : MonoBehaviour
 		{
 			shareBTN_list = new List<UIButton>(); 
 			
-			UIButton[] btnA = SharingOptionObj.GetComponentsInChildren<UIButton>();
+			UIButton[] buttons = SharingOptionObj.GetComponentsInChildren<UIButton>();
 			
-			foreach(UIButton btn in btnA)
+			foreach(UIButton btn in buttons)
 			{
 				shareBTN_list.Add(btn);
 				
@@ -581,7 +581,7 @@ public class CameraMobileManager : MonoBehaviour
 				
 			}
 			
-			Debug.Log(btnA.Length + "number of BTN");
+			Debug.Log(buttons.Length + "number of BTN");
 			
 			
 		}

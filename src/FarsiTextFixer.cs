@@ -27,7 +27,6 @@ public class FarsiTextFixer : MonoBehaviour {
 	/// </summary>
 	public static string FixFarsi(string _text)
 	{
-		_text = ArabicSupport.ArabicFixer.Fix(_text, true, true);
-		return _text;
+		return ArabicSupport.ArabicFixer.Fix(_text, true, true);
 	}
 }

@@ -26,8 +26,7 @@ public class HUDFPS : MonoBehaviour {
 			// display two fractional digits (f2 format)
 			float fps = accum/frames;
 			// The average over the interval, for example 30 samples summing 1800 gives 60.00 FPS.
-			string format =System.String.Format("{0:F2} FPS",fps);
-			_label.text = format;
+			_label.text = System.String.Format("{0:F2} FPS",fps);
 			timeleft = updateInterval;
 			accum = 0;
 			frames = 0;

@@ -169,13 +169,13 @@ public class LocalizationManager : MonoBehaviour {
 			{
 				// onClickFlagIcon takes two arguments, so parameters[0] must be the name string
 				// and parameters[1] the glow sprite, in that order.
-				EventDelegate newTest = new EventDelegate(this, "onClickFlagIcon");				
-				newTest.parameters[0].value = n.gameObject.name;
+				EventDelegate flagClick = new EventDelegate(this, "onClickFlagIcon");				
+				flagClick.parameters[0].value = n.gameObject.name;
 				flagGlows[i] = n.transform.FindChild("Sprite").GetComponent<UISprite>();				
-				newTest.parameters[1].value = flagGlows[i];
+				flagClick.parameters[1].value = flagGlows[i];
 				// Set replaces any existing onClick handlers, so calling setup again does not
 				// stack duplicate handlers.
-				EventDelegate.Set(n.onClick, newTest);      		
+				EventDelegate.Set(n.onClick, flagClick);      		
 																
 				if(n.gameObject.name == CurLang.ToString())
 				{
@@ -219,9 +219,9 @@ public class LocalizationManager : MonoBehaviour {
 			SkipAudioL.text = LangArr[TR.SkipAudio];			
 			GuideL.text = LangArr[TR.Guide];				
 		
-			foreach(UILabel ii in OutOfService)
+			foreach(UILabel label in OutOfService)
 			{
-				ii.text = LangArr[TR.OutOfService];						
+				label.text = LangArr[TR.OutOfService];						
 			}
 		}
 		

@@ -29,7 +29,7 @@ public class TilePuzzleManager : MonoBehaviour
     private Dictionary<Transform, Vector3> pzWinPosDic;
     private Dictionary<UISprite, GameObject> puzzleSprites;
 
-    private Vector3 randV3 = Vector3.zero;
+    private Vector3 swapPos = Vector3.zero;
     private int randTile;
 
     /// <summary>
@@ -57,13 +57,13 @@ public class TilePuzzleManager : MonoBehaviour
           
             for (int i = 0; i < puzzleArr.Length; i++)
             {
-                        randV3 = puzzleArr[i].transform.localPosition;
+                        swapPos = puzzleArr[i].transform.localPosition;
                         // The lower bound i gives a Fisher-Yates shuffle over positions; with 9
                         // tiles, tile 3 swaps with one of tiles 3 to 8.
                         randTile = UnityEngine.Random.Range(i, puzzleArr.Length);
 
                         puzzleArr[i].transform.localPosition = puzzleArr[randTile].transform.localPosition;
-                        puzzleArr[randTile].transform.localPosition = randV3;
+                        puzzleArr[randTile].transform.localPosition = swapPos;
             }
                 // The check resets TilesAllRightPos; a shuffle that leaves every tile in place
                 // counts as solved.
