@@ -148,8 +148,8 @@ public class Social_ScaryManager : MonoBehaviour {
 		SA_Singleton<AndroidTwitterManager>.instance.OnAuthCompleteAction -= OnAuthCompleteAction;
 	}
 	
-	private void ScaryEvents_On_StoreDataLinks(object TopObject){
-		curStoreData = (Dictionary<DATA_S, string> ) TopObject;
+	private void ScaryEvents_On_StoreDataLinks(object storeData){
+		curStoreData = (Dictionary<DATA_S, string> ) storeData;
 	}
 	
 	
@@ -225,9 +225,7 @@ public class Social_ScaryManager : MonoBehaviour {
 			isSelfie = false;
 			postToUnlockNight7 = true;
 			
-			string _name = curStoreData[DATA_S.LinkFreeVersion];
-			
-			SPFacebook.instance.Post(string.Empty, _name, curStoreData[DATA_S.F_LinkName], curStoreData[DATA_S.F_LinkCaption], curStoreData[DATA_S.F_LinkDescription], curStoreData[DATA_S.F_LinkPic], string.Empty, string.Empty, string.Empty);
+			SPFacebook.instance.Post(string.Empty, curStoreData[DATA_S.LinkFreeVersion], curStoreData[DATA_S.F_LinkName], curStoreData[DATA_S.F_LinkCaption], curStoreData[DATA_S.F_LinkDescription], curStoreData[DATA_S.F_LinkPic], string.Empty, string.Empty, string.Empty);
 			
 			
 		}
@@ -238,8 +236,7 @@ public class Social_ScaryManager : MonoBehaviour {
 			
 			isSelfie = true;
 			
-			string _name = "http://www.studio.example";
-			SPFacebook.instance.Post(string.Empty, _name , "Galnorix Nights", string.Empty, "Try It Free On Goolge Play", "http://www.studio.example/images/coversina.gif", string.Empty, string.Empty, string.Empty);
+			SPFacebook.instance.Post(string.Empty, "http://www.studio.example", "Galnorix Nights", string.Empty, "Try It Free On Goolge Play", "http://www.studio.example/images/coversina.gif", string.Empty, string.Empty, string.Empty);
 			
 			
 		}

@@ -33,7 +33,7 @@ public class SplashGalnorixManager : MonoBehaviour {
 	public int startHornX = 180;
 
 	Vector2 hornStartVec2;
-	private Sequence Sequence_1;
+	private Sequence logoSequence;
 	private Tween gameIconTw;
 
 	[Header("Warning Text")]
@@ -79,7 +79,7 @@ public class SplashGalnorixManager : MonoBehaviour {
 		// later.
 		Tween fade = FadeImage.DOFade (1f, 0.15f).SetLoops (2, LoopType.Yoyo).Pause ().SetDelay (ToGameIconDelay).SetEase (Ease.Linear).OnComplete (delegate() {
 			Debug.Log("done");
-			Sequence_1.Kill();
+			logoSequence.Kill();
 			WarningTween.Play();
 		}).OnStepComplete (delegate() {
 			MainBG.color = Color.black;
@@ -89,15 +89,15 @@ public class SplashGalnorixManager : MonoBehaviour {
 		});
 
 		StartCoroutine ("playIdent");
-		Sequence_1 = DOTween.Sequence();
+		logoSequence = DOTween.Sequence();
 		// Horn drops in with a bounce, wobbles four half-swings of 0.05 s, then the logo scales
 		// over 8 s until the fade kills the sequence.
-		Sequence_1.Append(Horn.rectTransform.DOLocalMoveY (90.95f, HornAnimTime, false).SetDelay (HornAnimDelay).SetEase (Ease.OutBounce));
-		Sequence_1.Append(Horn.rectTransform.DOLocalRotate( new Vector3(0,0,7 ),0.05f,RotateMode.Fast).SetLoops (4, LoopType.Yoyo).SetEase (Ease.InOutElastic).OnComplete( delegate() {
+		logoSequence.Append(Horn.rectTransform.DOLocalMoveY (90.95f, HornAnimTime, false).SetDelay (HornAnimDelay).SetEase (Ease.OutBounce));
+		logoSequence.Append(Horn.rectTransform.DOLocalRotate( new Vector3(0,0,7 ),0.05f,RotateMode.Fast).SetLoops (4, LoopType.Yoyo).SetEase (Ease.InOutElastic).OnComplete( delegate() {
 			fade.Play ();
 		}));
-		Sequence_1.Append(GalnorixIconHolder.DOScale (1.12f, 8f).SetEase (Ease.Linear));
-		Sequence_1.Play ();
+		logoSequence.Append(GalnorixIconHolder.DOScale (1.12f, 8f).SetEase (Ease.Linear));
+		logoSequence.Play ();
 	}
 
 	void animateGameIcon() {

@@ -38,18 +38,17 @@ public class Splash_Manager : MonoBehaviour
 	private void Start()
 	{
 		galnorixAlphaTw = GalnorixSObj.GetComponent<TweenAlpha>();
-		Transform[] componentsInChildren = GalnorixSObj.GetComponentsInChildren<Transform>();
-		foreach (Transform transform in componentsInChildren)
+		foreach (Transform child in GalnorixSObj.GetComponentsInChildren<Transform>())
 		{
 			// Children are found by exact name; if none matches, the colour fields stay null and
 			// doGalnorixColor throws.
-			if (transform.gameObject.name == "bg_blue")
+			if (child.gameObject.name == "bg_blue")
 			{
-				bgColorTW = transform.GetComponent<TweenColor>();
+				bgColorTW = child.GetComponent<TweenColor>();
 			}
-			else if (transform.gameObject.name == "logo_glow")
+			else if (child.gameObject.name == "logo_glow")
 			{
-				glowColorTW = transform.GetComponent<TweenColor>();
+				glowColorTW = child.GetComponent<TweenColor>();
 			}
 		}
 		// Invoke calls methods by name, so renaming any do* method silently stops its step. Order
@@ -59,20 +58,19 @@ public class Splash_Manager : MonoBehaviour
 		warnAlphaTw = WarnObj.GetComponent<TweenAlpha>();
 		// Only the warning fade's onFinished loads the menu; Set replaces any delegates already on
 		// that list.
-		EventDelegate e = new EventDelegate(this, "GoToStart");
-		EventDelegate.Set(warnAlphaTw.onFinished, e);
+		EventDelegate.Set(warnAlphaTw.onFinished, new EventDelegate(this, "GoToStart"));
 		Invoke("doWarnTw", 6.2f);
 		playIdent(0.2f);
 	}
 
-	private void playIdent(float _d)
+	private void playIdent(float delay)
 	{
-		AudioSource component = base.gameObject.GetComponent<AudioSource>();
+		AudioSource audioSource = gameObject.GetComponent<AudioSource>();
 		// A missing AudioSource only skips the sound.
-		if (component != null)
+		if (audioSource != null)
 		{
-			component.loop = false;
-			component.PlayDelayed(_d);
+			audioSource.loop = false;
+			audioSource.PlayDelayed(delay);
 		}
 	}
 

@@ -43,7 +43,7 @@ public class StartMenu_Manager : MonoBehaviour {
 	
 	public GameObject		NotUnlock;
 	private UISprite		notUnlockS;
-	private TweenAlpha		noTUnlockw;
+	private TweenAlpha		notUnlockTw;
 	
 	private bool			warningIsShowing;
 	//--------------------------
@@ -515,7 +515,7 @@ public class StartMenu_Manager : MonoBehaviour {
 		NoConnection.SetActive(false);
 		//---not unlock
 		NotUnlock.SetActive(true);
-		noTUnlockw			=	NotUnlock.GetComponent<TweenAlpha>();
+		notUnlockTw			=	NotUnlock.GetComponent<TweenAlpha>();
 		notUnlockS			=	NotUnlock.GetComponent<UISprite>();
 		notUnlockS.alpha	=	0;
 		NotUnlock.SetActive(false);
@@ -1060,7 +1060,7 @@ public class StartMenu_Manager : MonoBehaviour {
 					//BTN
 					tempButton_Arr[i]			=	tempTr_arr[i].GetComponent<UIButton>();
 					EventDelegate temp_button	=	new EventDelegate(this,"onPTempClick");
-					temp_button.parameters[0].value	=	(int)i;
+					temp_button.parameters[0].value	=	i;
 					EventDelegate.Set(tempButton_Arr[i].onClick,temp_button);
 					
 					//sprite
@@ -1215,8 +1215,8 @@ public class StartMenu_Manager : MonoBehaviour {
 		if(warningIsShowing)
 		{
 			notUnlockS.alpha		=	0;
-			noTUnlockw.ResetToBeginning();
-			noTUnlockw.enabled 	=	false;
+			notUnlockTw.ResetToBeginning();
+			notUnlockTw.enabled 	=	false;
 			NotUnlock.SetActive(false);
 			
 			warningIsShowing		=	false;
@@ -1227,7 +1227,7 @@ public class StartMenu_Manager : MonoBehaviour {
 	{
 	}
 	
-	void onShowCamCapture(int _v)
+	void onShowCamCapture(int templateIndex)
 	{
 		if(!_menu_IS_STARTED)
 			return;
@@ -1245,7 +1245,7 @@ public class StartMenu_Manager : MonoBehaviour {
 		
 		// -1 means open the template panel; 0 and above is a template index, stored for the
 		// capture scene before it loads. Any other negative value does nothing.
-		if(_v == -1)
+		if(templateIndex == -1)
 		{
 			if(!photoTempShowing)
 			{
@@ -1258,7 +1258,7 @@ public class StartMenu_Manager : MonoBehaviour {
 			}
 			return;
 		}
-		else if(_v > -1)
+		else if(templateIndex > -1)
 		{
 			if(photoTempShowing)
 			{
@@ -1267,7 +1267,7 @@ public class StartMenu_Manager : MonoBehaviour {
 				CameraFirst.enabled				=	false;
 				photoTempTAlpha.Toggle();
 				
-				CameraMobileManager.PhotoLargeTemplate	=	_v;
+				CameraMobileManager.PhotoLargeTemplate	=	templateIndex;
 				
 				Application.LoadLevel("cam_capSC");
 			}
@@ -1287,7 +1287,7 @@ public class StartMenu_Manager : MonoBehaviour {
 			else if(_isPhotoTempUnlocked)
 			{
 				templockS_Arr[i].enabled	=	false;
-				tempimageS_Arr[i].color		=	new Color(1f,1f,1f);
+				tempimageS_Arr[i].color		=	Color.white;
 			}
 			else
 			{
@@ -1814,9 +1814,9 @@ public class StartMenu_Manager : MonoBehaviour {
 			NotUnlock.SetActive(true);
 			
 			notUnlockS.alpha		=	0;
-			noTUnlockw.ResetToBeginning();
-			noTUnlockw.enabled 	=	true;
-			noTUnlockw.Play();
+			notUnlockTw.ResetToBeginning();
+			notUnlockTw.enabled 	=	true;
+			notUnlockTw.Play();
 			
 			warningIsShowing		=	true;
 		}
