@@ -14,13 +14,8 @@ public class ChanceManager
     int _rand = 0;
     string _temp = " ";
 
-    string currentChance = string.Empty;
-
     public ChanceManager(string[] _names,int[] percentages)
     {
-        nameOfChances = new string[_names.Length];
-        amountOfChances = new int[percentages.Length];
-
         nameOfChances = _names;
         amountOfChances = percentages;
 
@@ -29,13 +24,9 @@ public class ChanceManager
 
     public string TryYourChance()
     {
-            currentChance = shuffleArr[0];
-                 
             // The int Range excludes its maximum, giving 0 to 99, which matches the deck size.
             _rand = Random.Range(0,100);
-            currentChance = shuffleArr[_rand];
-
-            return currentChance;
+            return shuffleArr[_rand];
 
     }
 

@@ -187,8 +187,7 @@ public abstract class Character_AI : MonoBehaviour {
 			CharAggresion_perNightArr[i] = nights[i];
 		}
 
-		int currentNight = Current_Night;
-		int aggressionChance = CharAggresion_perNightArr[currentNight - 1];
+		int aggressionChance = CharAggresion_perNightArr[Current_Night - 1];
 		// The two weights always add up to 100. For example an aggression of 30 gives attack 30
 		// and go_far 70.
 		int chanceLeft = 100 - aggressionChance;

@@ -35,10 +35,10 @@ public class Monitor_thumbNailsManager : MonoBehaviour {
 	}
 
 
-	void ScaryEvents_OnMonitor_Thumb (string name){
-		// Every thumbnail hears the broadcast, so the one matching name turns green and all others
-		// go back to dimmed white.
-		if(thisThumbnail_name == name){
+	void ScaryEvents_OnMonitor_Thumb (string selectedName){
+		// Every thumbnail hears the broadcast, so the one matching selectedName turns green and all
+		// others go back to dimmed white.
+		if(thisThumbnail_name == selectedName){
 			thumbBoarder.alpha = 1f;
 			thumbLabel.alpha = 1f;
 			thumbBoarder.color = Color.green;
@@ -93,8 +93,7 @@ public class Monitor_thumbNailsManager : MonoBehaviour {
 	void sendOut_thumbsName(GameObject _thumbBTN){
 
 		ScaryEvents.OnTabletFlash_Func(); 
-		string _thumbName = _thumbBTN.name;
-		ScaryEvents.OnMonitor_Thumb_Func(_thumbName);
+		ScaryEvents.OnMonitor_Thumb_Func(_thumbBTN.name);
 
 	}
 

@@ -275,9 +275,9 @@ public class ScaryEvents {
 	public delegate void MonitorNoise(float amount);
 	public static event MonitorNoise OnNoiseAmountChange;
 
-	public static void OnNoiseAmountChange_Func(float _a){
+	public static void OnNoiseAmountChange_Func(float amount){
 		if(OnNoiseAmountChange != null)
-			OnNoiseAmountChange(_a);
+			OnNoiseAmountChange(amount);
 	}
 		
 
@@ -784,10 +784,10 @@ public class ScaryEvents {
 	public delegate void OfficeChar (string roomName, CharType _char);
 	public static event OfficeChar OnCharIsShownNearby;
 
-	public static void OnCharIsShownNearby_Func (string _n ,CharType _char)
+	public static void OnCharIsShownNearby_Func (string roomName ,CharType _char)
 	{
 		if(OnCharIsShownNearby != null)
-			OnCharIsShownNearby(_n, _char);
+			OnCharIsShownNearby(roomName, _char);
 	}
 
 	public static event GameEvent OnPurchasedFullGame;

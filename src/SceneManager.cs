@@ -97,7 +97,7 @@ public class SceneManager : MonoBehaviour
 		ScaryEvents.OnCharacterMoved += ScaryEvents_OnCharacterMoved;
 		ScaryEvents.OnGetRoomStatus += ScaryEvents_OnGetRoomStatus;
 		ScaryEvents.OnSceneManagerArti_Start += ScaryEvents_OnSceneManagerArti_Start;
-		ScaryEvents.ON_KILL_PLAYER+= ScaryEvents_OnAllCharDisapear_beforeScare;
+		ScaryEvents.ON_KILL_PLAYER+= ScaryEvents_ON_KILL_PLAYER;
 
 		// The shared room tables are static, so only the first enabled room creates them; any
 		// later enable empties them again, so a room enabled mid-game wipes static and
@@ -112,7 +112,7 @@ public class SceneManager : MonoBehaviour
 			CurArtiScActivated.Clear();}
 	}
 
-	void ScaryEvents_OnAllCharDisapear_beforeScare ()
+	void ScaryEvents_ON_KILL_PLAYER ()
 	{
 		doCharDisapearingBeforeScare_check();
 	}
@@ -164,7 +164,7 @@ public class SceneManager : MonoBehaviour
 		ScaryEvents.OnCharacterMoved -= ScaryEvents_OnCharacterMoved;
 		ScaryEvents.OnGetRoomStatus -= ScaryEvents_OnGetRoomStatus;
 		ScaryEvents.OnSceneManagerArti_Start -= ScaryEvents_OnSceneManagerArti_Start;
-		ScaryEvents.ON_KILL_PLAYER-= ScaryEvents_OnAllCharDisapear_beforeScare;
+		ScaryEvents.ON_KILL_PLAYER-= ScaryEvents_ON_KILL_PLAYER;
 
 		StopAllCoroutines();
 	}
@@ -533,8 +533,6 @@ public class SceneManager : MonoBehaviour
 	/// </summary>
 	public static bool GetThisRoomCondition(string roomToGo, CharType _char)
 	{
-		bool theReturnValue = false;
-
 		// A room is closed if it has static or holds any clown, including the one that is moving.
 		CAN_MOVE_TO = true;
 
@@ -558,7 +556,7 @@ public class SceneManager : MonoBehaviour
 			CAN_MOVE_TO = false;
 		}
 
-		return theReturnValue;
+		return false;
 	}
 
 

@@ -88,7 +88,7 @@ public class SceneManagerSca : MonoBehaviour {
 		ScaryEvents.OnCharacterMoved += ScaryEvents_OnCharacterMoved;
 		ScaryEvents.OnGetRoomStatus += ScaryEvents_OnGetRoomStatus;
 		ScaryEvents.OnSceneManagerArti_Start +=ScaryEvents_OnSceneManagerArti_Start;
-		ScaryEvents.ON_KILL_PLAYER +=ScaryEvents_OnAllCharDisapear_beforeScare;
+		ScaryEvents.ON_KILL_PLAYER +=ScaryEvents_ON_KILL_PLAYER;
 
 
 
@@ -106,7 +106,7 @@ public class SceneManagerSca : MonoBehaviour {
 		}
 	}
 
-	void ScaryEvents_OnAllCharDisapear_beforeScare () { 
+	void ScaryEvents_ON_KILL_PLAYER () { 
 		doCharDisapearingBeforeScare_check();
 	}
 
@@ -155,7 +155,7 @@ public class SceneManagerSca : MonoBehaviour {
 		ScaryEvents.OnCharacterMoved -=ScaryEvents_OnCharacterMoved;
 		ScaryEvents.OnGetRoomStatus -=ScaryEvents_OnGetRoomStatus;
 		ScaryEvents.OnSceneManagerArti_Start -=ScaryEvents_OnSceneManagerArti_Start;
-		ScaryEvents.ON_KILL_PLAYER -=ScaryEvents_OnAllCharDisapear_beforeScare;
+		ScaryEvents.ON_KILL_PLAYER -=ScaryEvents_ON_KILL_PLAYER;
 
 		StopAllCoroutines ();
 	}
@@ -201,19 +201,19 @@ public class SceneManagerSca : MonoBehaviour {
 			if (CharHolderTR != null) {
 				CharWidget = CharHolderTR.GetComponent<UIWidget> ();
 				charArr = CharHolderTR.GetComponentsInChildren<Transform> ();
-				foreach (Transform _c in charArr) {
-					if (_c.tag == "girl") {
-						girl_clown = _c.gameObject;
-						_c.gameObject.SetActive (false);
-					} else if (_c.tag == "fat_clown") {
-						fat_clown = _c.gameObject;
-						_c.gameObject.SetActive (false);
-					} else if (_c.tag == "skinny_clown") {
-						skinny_clown = _c.gameObject;
-						_c.gameObject.SetActive (false);
-					} else if (_c.tag == "monster") {
-						mon_clown = _c.gameObject;
-						_c.gameObject.SetActive (false);
+				foreach (Transform _char in charArr) {
+					if (_char.tag == "girl") {
+						girl_clown = _char.gameObject;
+						_char.gameObject.SetActive (false);
+					} else if (_char.tag == "fat_clown") {
+						fat_clown = _char.gameObject;
+						_char.gameObject.SetActive (false);
+					} else if (_char.tag == "skinny_clown") {
+						skinny_clown = _char.gameObject;
+						_char.gameObject.SetActive (false);
+					} else if (_char.tag == "monster") {
+						mon_clown = _char.gameObject;
+						_char.gameObject.SetActive (false);
 					}
 				}
 				CharWidget.alpha = 1.0f;
@@ -483,7 +483,7 @@ public class SceneManagerSca : MonoBehaviour {
 	/// The return value is always false, so callers read CAN_MOVE_TO instead.
 	/// </summary>
 	public static bool GetThisRoomCondition(string roomToGo , CharType _char)
-	{bool _value = false;
+	{
 		CAN_MOVE_TO = true;
 		if (roomToGo == rand01_Sc || roomToGo == rand02_Sc) {
 			CAN_MOVE_TO = false;
@@ -501,7 +501,7 @@ public class SceneManagerSca : MonoBehaviour {
 			CAN_MOVE_TO = false;
 		}
 
-		return _value;
+		return false;
 	}
 
 
